@@ -1,0 +1,4 @@
+public class AutoIncrement
+{
+    public static int GoodsId;
+}

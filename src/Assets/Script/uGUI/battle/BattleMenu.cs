@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class BattleMenu : MonoBehaviour
+{
+
+    public void OnClickHome()
+    {
+
+        GameView.Instance.homeView.transform.SetAsLastSibling();
+    }
+
+
+    public void OnClickBag()
+    {
+    }
+
+    public void OnClickReport()
+    {
+    }
+}

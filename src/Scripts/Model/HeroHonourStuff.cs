@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class HeroHonourStuff {
+	public int id;
+	public int stuffid;
+}

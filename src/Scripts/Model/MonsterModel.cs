@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class MonsterModel : Singleton<MonsterModel>
+{
+    public MonsterModel()
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ObjectVo  {
+	public int id;
+	public GameObject obj;
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class ForgeLockVo : MonoBehaviour
+{
+    void Start()
+    {
+    }
+
+    void Update()
+    {
+    }
+}
