@@ -145,7 +145,7 @@ public class ForgeView : MonoBehaviour {
 			var need = md.NeedTime();
 			var ready = need - (md.completeTime - TimerModel.NowTime());
 			progress.SetSpeed(need);
-			progress.SetChange(ready / (float)need, withSpeed: 1);
+			progress.SetChange(ready / (float)need, 1);
 		} else {
 			progress.ResProgress();
 		}

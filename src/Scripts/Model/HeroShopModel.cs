@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 public enum HEROSHOP_CELLTYPE {
-    selling, sold, lockSell
+    selling, sold, lockSell, unknow
 }
 
 public class HeroShopModel : Singleton<HeroShopModel> {

@@ -103,7 +103,7 @@ public class MenuView : MonoBehaviour
     public void OnClickTXView()
     {
         CloseAllView();
-        if (Singleton<AdventureModel>.Instance.state == TX_STATE.none)
+        if (Singleton<AdventureModel>.Instance.state == AdventureState.stop)
         {
             adventureStartView.transform.SetAsLastSibling();
             adventureStartView.gameObject.SetActive(true);

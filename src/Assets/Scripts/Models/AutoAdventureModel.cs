@@ -63,7 +63,7 @@ public class AutoAdventureModel : Singleton<AutoAdventureModel> {
     //队伍出去
     public void HeroOutTeam(AutoAdventureVo avo, HeroVo hvo) {
         if (hvo.teamNum == avo.scene_team_id) {
-            Singleton<HeroModel>.Instance.HeroJoinToTeam(hvo, 0);
+            Singleton<HeroModel>.Instance.HeroJoinToTeam(hvo, 0, 0);
             avo.Restart();
             long nowTime = TimerModel.NowTime();
             AutoAdventureNext(avo, nowTime);

@@ -4,6 +4,8 @@ public enum SkillTipsMenu
 {
     normal,
     heroTemp,
+    equip,
+    takeon,
 }
 
 public class SkillUnit

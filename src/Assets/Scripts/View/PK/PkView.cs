@@ -212,7 +212,7 @@ public class PkView : MonoBehaviour
             return;
         }
 
-        if (Singleton<AdventureModel>.Instance.scene != null&& Singleton<AdventureModel>.Instance.state != STATE_TYPE.NULL && Singleton<AdventureModel>.Instance.scene.basic.id == 300)
+        if (Singleton<AdventureModel>.Instance.scene != null&& Singleton<AdventureModel>.Instance.state != AdventureState.stop && Singleton<AdventureModel>.Instance.scene.basic.id == 300)
         {
             MessageModel.Show("正在对战中");
             return;
@@ -237,7 +237,7 @@ public class PkView : MonoBehaviour
 
     public void OnClickFreePk()
     {
-        if (Singleton<AdventureModel>.Instance.scene != null && Singleton<AdventureModel>.Instance.state != STATE_TYPE.NULL && Singleton<AdventureModel>.Instance.scene.basic.id == 300)
+        if (Singleton<AdventureModel>.Instance.scene != null && Singleton<AdventureModel>.Instance.state != AdventureState.stop && Singleton<AdventureModel>.Instance.scene.basic.id == 300)
         {
             MessageModel.Show("正在对战中");
             return;

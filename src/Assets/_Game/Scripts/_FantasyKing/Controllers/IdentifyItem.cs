@@ -75,7 +75,7 @@ public class IdentifyItem : MonoBehaviour
             msg.text = vo.goods.GetAttrString();
             progress.SetSpeed(vo.endTime - vo.startTime);
             long num = TimerModel.NowTime() - vo.startTime;
-            progress.SetChange((float)num / (vo.endTime - vo.startTime));
+            progress.SetChange((float)num / (vo.endTime - vo.startTime), 1);
             btn.SetActive(false);
             AddBtn.SetActive(false);
             ShowTime();

@@ -30,7 +30,7 @@ public class AutoMapItem : MonoBehaviour, ICellList
 
     private void ShowTime()
     {
-        if (vo != null && vo.state == CUR_STATE.auto)
+        if (vo != null && vo.state == AutoAdventureState.on)
         {
             long times = vo.nextTime - TimerModel.NowTime();
             if (times >= 0)

@@ -1,0 +1,283 @@
+// Stand-in for the game's server (Server): in process and in memory, no network. It keeps what the game
+// sends it (players, teams, scores, saves, VIP points, gifts) and answers each call from that, raising the
+// events that the game's code subscribes to.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Server
+{
+    public static Server Instance = new Server();
+    public static int gm = 0;
+    public static int OpenVd = 0;
+    public static int PkState = 1;
+    public static float loginTime = 0;
+
+    public event EventType Event_LINK_OK;
+    public event EventType Event_LOGIN_OK;
+    public event EventType Event_PK_OK;
+    public event EventType Event_RANKING_LIST;
+    public event EventType Event_Reg_OK;
+    public event EventType<string> Event_ERROR;
+    public event EventType<string, string> Event_LoadHtml;
+
+    /// <summary>a registered player: name, pk score and the last team sent</summary>
+    public class Player
+    {
+        public string name;
+        public int level;
+        public int num;
+        public string team;
+    }
+
+    public readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
+    public readonly Dictionary<string, int> vipPoints = new Dictionary<string, int>();
+    public readonly Dictionary<int, string> transfers = new Dictionary<int, string>();
+    public readonly List<int> loaded = new List<int>();
+    public readonly List<string> reports = new List<string>();
+    public readonly Dictionary<string, List<GiftVo>> gifts = new Dictionary<string, List<GiftVo>>();
+    public int season = 1;
+    bool linked;
+
+    void Error(string flag, string msg)
+    {
+        MessageModel.Show(msg);
+        if (Event_ERROR != null) Event_ERROR(flag);
+    }
+
+    public bool CheckServ()
+    {
+        return linked;
+    }
+
+    public void Ser()
+    {
+        linked = true;
+        ServerTime.webTime = true;
+        loginTime = Time.time;
+        if (Event_LINK_OK != null) Event_LINK_OK();
+    }
+
+    public void Reg(string name)
+    {
+        name = name == null ? "" : name.Trim();
+        if (name == "")
+        {
+            Error("reg", "请输入昵称");
+            return;
+        }
+        foreach (Player p in players.Values)
+        {
+            if (p.name == name)
+            {
+                Error("reg", "昵称已经被使用了");
+                return;
+            }
+        }
+        string key = Config.RandKey(16);
+        players[key] = new Player() { name = name };
+        Config.username = name;
+        Config.serverKey = key;
+        if (Event_Reg_OK != null) Event_Reg_OK();
+    }
+
+    public void Test_login(string name)
+    {
+        foreach (var kv in players)
+        {
+            if (kv.Value.name == name)
+            {
+                Config.username = name;
+                Config.serverKey = kv.Key;
+                if (Event_LOGIN_OK != null) Event_LOGIN_OK();
+                return;
+            }
+        }
+        Error("login", "没有这个玩家");
+    }
+
+    Player Me()
+    {
+        Player p;
+        return players.TryGetValue(Config.serverKey, out p) ? p : null;
+    }
+
+    public void PkScore()
+    {
+        Player p = Me();
+        if (p == null) return;
+        PkModel pk = Singleton<PkModel>.Instance;
+        pk.pkLevel = p.level;
+        pk.pkNum = p.num;
+        pk.season = season;
+        pk.NetInit = true;
+        if (Event_PK_OK != null) Event_PK_OK();
+    }
+
+    public void Pk(string flag, string teamJson)
+    {
+        Player me = Me();
+        if (me == null)
+        {
+            Error(flag, "请先注册");
+            return;
+        }
+        me.team = teamJson;
+        Player rival = null;
+        foreach (Player p in players.Values)
+        {
+            if (p != me && p.team != null && (rival == null || Math.Abs(p.level - me.level) < Math.Abs(rival.level - me.level))) rival = p;
+        }
+        if (Event_LoadHtml != null) Event_LoadHtml(flag, (rival ?? me).team);
+    }
+
+    public void PkFree(string flag, string username, string teamJson)
+    {
+        Player me = Me();
+        if (me != null) me.team = teamJson;
+        foreach (Player p in players.Values)
+        {
+            if (p.name == username && p.team != null)
+            {
+                if (Event_LoadHtml != null) Event_LoadHtml(flag, p.team);
+                return;
+            }
+        }
+        Error(flag, "找不到该玩家");
+    }
+
+    public void PkResult(PK_RESULT result)
+    {
+        Player me = Me();
+        if (me == null) return;
+        PkModel pk = Singleton<PkModel>.Instance;
+        if (result == PK_RESULT.win && me.num < pk.MaxNum)
+        {
+            me.level++;
+            me.num++;
+        }
+        else if (result == PK_RESULT.lose && me.level > 0)
+        {
+            me.level--;
+        }
+        PkScore();
+    }
+
+    public void Ranking_list()
+    {
+        List<Player> list = new List<Player>(players.Values);
+        list.Sort((a, b) => b.level.CompareTo(a.level));
+        PkModel pk = Singleton<PkModel>.Instance;
+        pk.ranking_list = new List<RankingVo>();
+        for (int i = 0; i < list.Count; i++)
+        {
+            pk.ranking_list.Add(new RankingVo() { index = i + 1, level = list[i].level, nickname = list[i].name });
+        }
+        pk.ranking_flashtime = TimerModel.NowTime();
+        if (Event_RANKING_LIST != null) Event_RANKING_LIST();
+    }
+
+    /// <summary>VIP points kept per player key; the GM tool (ChargeView) adds them</summary>
+    public void SetVip(string pkey, string rmb, int istest)
+    {
+        int value;
+        if (!int.TryParse(rmb, out value) || value <= 0)
+        {
+            ChargeView.UpdateMsg("金额错误");
+            return;
+        }
+        int points;
+        vipPoints.TryGetValue(pkey, out points);
+        vipPoints[pkey] = points + value * 10;
+        ChargeView.UpdateMsg(string.Format("{0} 充值{1}元，V点{2}", pkey, value, vipPoints[pkey]));
+        if (pkey == Config.pKey) Vip();
+    }
+
+    public void Vip()
+    {
+        int points;
+        vipPoints.TryGetValue(Config.pKey, out points);
+        Singleton<VipModel>.Instance.SetVip(points > 0 ? 1 : 0, points);
+    }
+
+    public void Gift()
+    {
+        List<GiftVo> list;
+        if (gifts.TryGetValue(Config.pKey, out list))
+        {
+            gifts.Remove(Config.pKey);
+            Singleton<GiftModel>.Instance.GotGift(list);
+        }
+        else
+        {
+            MessageModel.Show("没有可以领取的礼包");
+        }
+    }
+
+    public void TranUpData()
+    {
+        int key;
+        do { key = UnityEngine.Random.Range(100000, 1000000); } while (transfers.ContainsKey(key));
+        transfers[key] = LoginView.gamefile;
+        GameView.Instance.tranView.SetKey(key);
+    }
+
+    public void Tran_check(int key, int type)
+    {
+        if (type == 1)
+        {
+            transfers.Remove(key);
+            GameView.Instance.tranView.Tran_check(2);
+        }
+        else if (loaded.Contains(key))
+        {
+            GameView.Instance.tranView.Tran_check(1);
+        }
+        else if (!transfers.ContainsKey(key))
+        {
+            GameView.Instance.tranView.Tran_check(3);
+        }
+        else
+        {
+            GameView.Instance.tranView.Tran_check(0);
+        }
+    }
+
+    public void Load_data(string pwd)
+    {
+        int key;
+        string data;
+        if (!int.TryParse(pwd, out key) || !transfers.TryGetValue(key, out data))
+        {
+            Alert.Instance.Show("转移密码错误", "确定", null);
+            return;
+        }
+        transfers.Remove(key);
+        loaded.Add(key);
+        SaveDataModel.SaveTxtFile(SaveDataModel.game_file, data);
+        LoginView.gamefile = data;
+        Alert.Instance.Show("存档转移成功", "确定", null);
+        GameView.Instance.tranView.Tran_check(3);
+    }
+
+    public void Player_data()
+    {
+        reports.Add("player_data " + Config.localKey);
+    }
+
+    public void UpData()
+    {
+        reports.Add("updata " + SaveDataModel.last_sd);
+    }
+
+    public void Adv_login(int num, int adType, int isClickAd)
+    {
+        reports.Add("adv " + adType + " " + isClickAd);
+    }
+
+    /// <summary>the server decides a ban; this stand-in lifts none</summary>
+    public void Unban()
+    {
+        reports.Add("unban " + Config.localKey);
+    }
+}
