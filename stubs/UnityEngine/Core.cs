@@ -148,7 +148,6 @@ namespace UnityEngine
                 {
                     prefab = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
                     prefab.madeByEngine = true;
-                    prefab.activeSelf = false;
                     Engine.roots.Remove(prefab);
                     prefabs[path] = prefab;
                 }
@@ -162,7 +161,8 @@ namespace UnityEngine
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
     }
 
-    public class Sprite : Object { }
+    /// <summary>A blank placeholder, as wide as the adventure map art that ExploreMono measures.</summary>
+    public class Sprite : Object { public float width = 3008, height = 573; }
     public class AudioClip : Object { }
 
     public class Camera : Behaviour

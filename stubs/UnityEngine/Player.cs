@@ -144,6 +144,7 @@ namespace UnityEngine
             }
             List<GameObject> chain = new List<GameObject>();
             for (Transform p = c.transform; p != null; p = p.parent) chain.Insert(0, p.gameObject);
+            if (c.gameObject.activeInHierarchy) c.gameObject.SetActive(false);
             foreach (GameObject go in chain) go.SetActive(true);
             c.transform.SetAsLastSibling();
             return "opened " + Path(c.gameObject);
@@ -181,10 +182,12 @@ namespace UnityEngine
             string text = spec.Substring(target.Length).Trim();
             int dot = target.LastIndexOf('.');
             Component c = Pick(target.Substring(0, dot));
-            object f = Field(c, target.Substring(dot + 1));
+            FieldInfo field = c.GetType().GetField(target.Substring(dot + 1));
+            object f = field.GetValue(c);
             if (f is InputField input) input.text = text;
             else if (f is Toggle toggle) toggle.isOn = bool.Parse(text);
-            else throw new ArgumentException(target + " is no InputField or Toggle");
+            else if (field.FieldType.IsEnum || field.FieldType.IsPrimitive || field.FieldType == typeof(string)) field.SetValue(c, Parse(text, field.FieldType));
+            else throw new ArgumentException(target + " is no InputField, Toggle or value");
             return "typed " + target + " = " + text;
         }
 

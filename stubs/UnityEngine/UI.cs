@@ -32,7 +32,7 @@ namespace UnityEngine.UI
     {
         public Sprite sprite;
         public float fillAmount = 1;
-        public float preferredWidth { get { return 0; } }
+        public float preferredWidth { get { return sprite == null ? 0 : sprite.width; } }
     }
 
     public class Selectable : Behaviour

@@ -89,6 +89,9 @@ public class SaveDataModel : Singleton<SaveDataModel>
         jd["shop"] = ParseList(Singleton<ShopModel>.Instance.list);
         jd["shop_time"] = Singleton<ShopModel>.Instance.nextTime;
         jd["scene"] = ParseList(Singleton<SceneModel>.Instance.list);
+        jd["bossCome"] = ParseList(Singleton<SceneModel>.Instance.bsList);
+        jd["adventure1_scene"] = ParseAdventureModel(Singleton<AdventureModel>.Instance);
+        jd["stati"] = SaveStatistics();
         jd["identify"] = ParseList(Singleton<IdentifyModel>.Instance.list);
         jd["enchant"] = ParseList(Singleton<EnchantModel>.Instance.list);
         jd["building"] = ParseList(Singleton<ForgeModel>.Instance.building);
@@ -1688,7 +1691,7 @@ public class SaveDataModel : Singleton<SaveDataModel>
     }
     private JsonData ParseAdventureModel(AdventureModel vo)
     {
-        if (vo == null) return null;
+        if (vo == null || vo.scene == null) return null;
         JsonData jd = new JsonData();
         jd["id"] = vo.scene.id;
         jd["state"] = (int)vo.state;

@@ -27,6 +27,10 @@ public class MyRewardVideoAd : Singleton<MyRewardVideoAd>
 
     public void Init()
     {
+        Singleton<AdvertModel>.Instance.Event_LoadAdvert -= LoadRewardVideoAd;
+        Singleton<AdvertModel>.Instance.Event_LoadAdvert += LoadRewardVideoAd;
+        Singleton<AdvertModel>.Instance.Event_PlayAdvert -= ShowRewardVideoAd;
+        Singleton<AdvertModel>.Instance.Event_PlayAdvert += ShowRewardVideoAd;
     }
 
     private static int loadTime = 0;

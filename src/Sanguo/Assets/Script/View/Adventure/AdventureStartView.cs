@@ -170,6 +170,7 @@ public class AdventureStartView : MonoBehaviour
         {
             MapItem item = cellList.CreateItem(mapItemLayout1);
             item.SetData(Singleton<CrysBossModel>.Instance.crysScene);
+            item.Event_OnClick += MapItemOnClick;
         }
     }
 
