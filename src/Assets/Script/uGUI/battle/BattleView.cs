@@ -55,7 +55,7 @@ public class BattleView : MonoBehaviour
         int sceneId = model.CurrentSceneId;
         if (IsPk())
         {
-            units = BattleModel.InitBattleData(model.heroList, null) == null ? null : new List<BattleUnit>();
+            units = model.HeroNum() == 0 ? null : new List<BattleUnit>();
             if (units != null)
             {
                 for (int i = 0; i < 3; i++)
