@@ -17,7 +17,7 @@ public class Alert : MonoBehaviour {
         msg.text = str;
         okText.text = ok;
         cancelBtn.SetActive(cancel != null);
-        if (cancel != null) cancelText.text = cancel;
+        cancelText.text = cancel ?? "";
         gameObject.SetActive(true);
         gameObject.transform.SetAsLastSibling();//设置显示层最上层
     }
