@@ -20,7 +20,6 @@ namespace LitJson
         public JsonData(object value) { this.value = value; }
 
         public bool IsArray { get { return array != null; } }
-        public bool IsObject { get { return props != null; } }
 
         List<JsonData> AsArray()
         {
@@ -87,8 +86,7 @@ namespace LitJson
         public static implicit operator JsonData(bool v) { return new JsonData(v); }
         public static implicit operator JsonData(string v) { return new JsonData(v); }
 
-        public string ToJson() { return JsonMapper.ToJson(this); }
-        public override string ToString() { return value != null ? Convert.ToString(value) : ToJson(); }
+        public override string ToString() { return value != null ? Convert.ToString(value) : JsonMapper.ToJson(this); }
 
         internal void Write(Utf8JsonWriter w)
         {

@@ -362,11 +362,6 @@ public class BattleModel : Singleton<BattleModel>
         }
     }
 
-    public List<BattleUnit> GetUnits()
-    {
-        return units;
-    }
-
     public List<BattleReport> GetReport()
     {
         return reports;
