@@ -177,9 +177,14 @@ public class Server
         if (Event_RANKING_LIST != null) Event_RANKING_LIST();
     }
 
-    /// <summary>VIP points kept per player key; the GM tool (ChargeView) adds them</summary>
+    /// <summary>VIP points kept per player key; only the GM tool (ChargeView, with gm set) adds them</summary>
     public void SetVip(string pkey, string rmb, int istest)
     {
+        if (gm <= 0)
+        {
+            ChargeView.UpdateMsg("没有权限");
+            return;
+        }
         int value;
         if (!int.TryParse(rmb, out value) || value <= 0)
         {
