@@ -75,13 +75,8 @@ public class BattleModel : Singleton<BattleModel>
     public static List<BattleUnit> InitBattleData(HeroVo[] heroList, MonsterVo[] monList)
     {
         List<BattleUnit> list = new List<BattleUnit>();
-        bool hasHero = false, hasMon = false;
-        for (int i = 0; heroList != null && i < heroList.Length; i++)
-        {
-            if (heroList[i] == null) continue;
-            list.Add(HeroUnit(heroList[i], TEAM_TYPE.TEAM_A, i));
-            hasHero = true;
-        }
+        AddHeroes(list, heroList, TEAM_TYPE.TEAM_A);
+        bool hasHero = list.Count > 0, hasMon = false;
         for (int i = 0; monList != null && i < monList.Length; i++)
         {
             if (monList[i] == null || monList[i].basic == null) continue;
@@ -91,7 +86,16 @@ public class BattleModel : Singleton<BattleModel>
         return hasHero && hasMon ? list : null;
     }
 
-    public static BattleUnit HeroUnit(HeroVo hvo, TEAM_TYPE team, int pos)
+    //英雄上场，空位跳过
+    public static void AddHeroes(List<BattleUnit> list, IList<HeroVo> heroList, TEAM_TYPE team)
+    {
+        for (int i = 0; heroList != null && i < heroList.Count; i++)
+        {
+            if (heroList[i] != null) list.Add(HeroUnit(heroList[i], team, i));
+        }
+    }
+
+    static BattleUnit HeroUnit(HeroVo hvo, TEAM_TYPE team, int pos)
     {
         BattleUnit unit = new BattleUnit() { team = team, pos = pos, sid = hvo.id, name = hvo.basic.name, bodyid = hvo.basic.bodyid };
         unit.basicAtt.AddValue(hvo);

@@ -58,15 +58,8 @@ public class BattleView : MonoBehaviour
             units = model.HeroNum() == 0 ? null : new List<BattleUnit>();
             if (units != null)
             {
-                for (int i = 0; i < 3; i++)
-                {
-                    if (model.heroList[i] != null) units.Add(BattleModel.HeroUnit(model.heroList[i], TEAM_TYPE.TEAM_A, i));
-                }
-                List<HeroVo> rivals = Singleton<PkModel>.Instance.heroList;
-                for (int i = 0; i < rivals.Count; i++)
-                {
-                    if (rivals[i] != null) units.Add(BattleModel.HeroUnit(rivals[i], TEAM_TYPE.TEAM_B, i));
-                }
+                BattleModel.AddHeroes(units, model.heroList, TEAM_TYPE.TEAM_A);
+                BattleModel.AddHeroes(units, Singleton<PkModel>.Instance.heroList, TEAM_TYPE.TEAM_B);
             }
         }
         else
