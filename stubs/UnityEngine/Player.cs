@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         public const float FRAME = 0.1f;
         public static GameObject canvas;
-        static readonly HashSet<MonoBehaviour> shown = new HashSet<MonoBehaviour>();
 
         public static int Main(string[] args)
         {
@@ -37,6 +36,8 @@ namespace UnityEngine
             Application.persistentDataPath = System.IO.Path.GetFullPath(dataFolder);
             Directory.CreateDirectory(Application.persistentDataPath);
             PlayerPrefs.Reload();
+            Engine.Started -= ShowMessage;
+            Engine.Started += ShowMessage;
             List<GameObject> roots = new List<GameObject>();
             foreach (string sound in new[] { "MusicBase", "SoundBase" })
             {
@@ -62,7 +63,7 @@ namespace UnityEngine
             ((GameObject)Field(Object(Find("MenuView")), "boxView")).AddComponent(Find("BoxRewardView"));
             foreach (GameObject go in roots) go.SetActive(true);
             canvas.SetActive(true);
-            Step(FRAME);
+            Engine.Frame(FRAME);
         }
 
         static object Field(object o, string name)
@@ -126,7 +127,7 @@ namespace UnityEngine
                     return "waited " + rest + "s";
                 default: return "unknown command " + cmd;
             }
-            Step(FRAME);
+            Engine.Frame(FRAME);
             return result;
         }
 
@@ -193,19 +194,15 @@ namespace UnityEngine
 
         public static void Wait(float seconds)
         {
-            for (float t = 0; t < seconds - 1e-4f; t += FRAME) Step(FRAME);
+            for (float t = 0; t < seconds - 1e-4f; t += FRAME) Engine.Frame(FRAME);
         }
 
-        /// <summary>One frame, then the messages that popped up in it.</summary>
-        public static void Step(float dt)
+        /// <summary>A message that pops up is printed when it starts.</summary>
+        static void ShowMessage(MonoBehaviour mb)
         {
-            Engine.Frame(dt);
-            foreach (MonoBehaviour mb in Engine.Behaviours())
-            {
-                if (mb.GetType().Name != "Message" || !shown.Add(mb)) continue;
-                foreach (Text t in mb.GetComponentsInChildren())
-                    if (t.text != "") Console.WriteLine("[message] " + t.text);
-            }
+            if (mb.GetType().Name != "Message") return;
+            foreach (Text t in mb.GetComponentsInChildren())
+                if (t.text != "") Console.WriteLine("[message] " + t.text);
         }
 
         static IEnumerable<Text> GetComponentsInChildren(this Component c)

@@ -24,7 +24,7 @@ public class BattleTests
     {
         for (int i = 0; i < 600; i++)
         {
-            Player.Step(Player.FRAME);
+            Engine.Frame(Player.FRAME);
             BattleEnd end = (BattleEnd)Player.All(typeof(BattleEnd)).FirstOrDefault(c => c.gameObject.activeInHierarchy);
             if (end != null) return end;
         }
