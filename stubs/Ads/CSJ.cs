@@ -6,13 +6,12 @@ using UnityEngine;
 public class RewardVideoCSJ : Singleton<RewardVideoCSJ>
 {
     public bool IsLoaded;
-    bool inited;
 
     public void Init()
     {
-        if (inited) return;
-        inited = true;
+        Singleton<AdvertModel>.Instance.Event_LoadAdvert -= Load;
         Singleton<AdvertModel>.Instance.Event_LoadAdvert += Load;
+        Singleton<AdvertModel>.Instance.Event_PlayAdvert -= Play;
         Singleton<AdvertModel>.Instance.Event_PlayAdvert += Play;
     }
 
