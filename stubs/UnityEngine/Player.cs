@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: the program's Main. It builds the scene's roots, activates them as Unity
-// does, runs frames and plays typed commands from standard input (open, click, type, show, wait, quit).
+// does, runs frames and plays typed commands from standard input (open, click, type, show, wait, pause, quit).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -57,14 +57,82 @@ namespace UnityEngine
                 go.AddComponent(Find(view));
                 go.activeSelf = true;
             }
-            Component game = canvas.AddComponent(Find("GameView"));
-            // what the scene holds beside the scripts' fields: the ad overlay and the prize box view
-            ((GameObject)Field(game, "adLayer")).AddComponent(Find("AdLoadAndPlay"));
-            ((GameObject)Field(Object(Find("MenuView")), "boxView")).AddComponent(Find("BoxRewardView"));
+            canvas.AddComponent(Find("GameView"));
+            foreach (string entry in scene)
+            {
+                string[] w = entry.Split(' ');
+                string[] at = w[0].Split('.');
+                Component owner = Object(Find(at[0]));
+                FieldInfo f = owner.GetType().GetField(at[1]);
+                object held = f.GetValue(owner);
+                if (w[1] == "=")
+                {
+                    string[] from = w[2].Split('.');
+                    object same = Field(Object(Find(from[0])), from[1]);
+                    UnityEngine.Object.DestroyImmediate((GameObject)held);
+                    f.SetValue(owner, same is Component c ? c.gameObject : same);
+                    continue;
+                }
+                Component last = held as Component;
+                if (held is GameObject go)
+                {
+                    go.activeSelf = layers.Contains(w[0]);
+                    if (go.activeSelf) go.transform.SetParent(canvas.transform);
+                }
+                foreach (string word in w.Skip(1))
+                {
+                    string[] value = word.Split('=');
+                    if (value.Length == 1) { last = ((GameObject)held).AddComponent(Find(word)); continue; }
+                    FieldInfo member = last.GetType().GetField(value[0]);
+                    member.SetValue(last, Parse(value[1], member.FieldType));
+                }
+            }
+            foreach (string entry in hidden)
+            {
+                string[] at = entry.Split('.');
+                ((GameObject)Field(Object(Find(at[0])), at[1])).activeSelf = false;
+            }
             foreach (GameObject go in roots) go.SetActive(true);
             canvas.SetActive(true);
             Engine.Frame(FRAME);
         }
+
+        /// <summary>
+        /// What the scene holds inside the objects that the game's buttons open, hidden until opened (but the layers
+        /// below): "owner.field" and the views on that object, each followed by the values that the scene sets on it
+        /// ("member=value"); "owner.field member=value" for a part held by a field; "owner.field = owner.field" where
+        /// two fields name one object.
+        /// </summary>
+        static readonly string[] scene =
+        {
+            "GameView.homeView HomeMapView", "MenuView.homeView = GameView.homeView",
+            "MenuView.roleView RoleView", "MenuView.skillView SkillView", "MenuView.equipView BagView MaterialStoreView",
+            "MenuView.taskView TaskView", "MenuView.badgeView BadgeBoxView BadgeView", "MenuView.boxView BoxRewardView",
+            "StoryHelps.adventrueView = MenuView.adventureStartView", "StoryHelps.roleView = MenuView.roleView",
+            "StoryHelps.badgeView = MenuView.badgeView", "StoryHelps.taskView = MenuView.taskView",
+            "RoleView.weapon menuType=equip", "RoleView.head type=head menuType=equip", "RoleView.body type=body menuType=equip",
+            "RoleView.leg type=leg menuType=equip", "RoleView.hand1 type=hand menuType=equip", "RoleView.hand2 type=hand EquipIndex=2 menuType=equip",
+            "RoleView.neck1 type=neck menuType=equip", "RoleView.neck2 type=neck EquipIndex=2 menuType=equip",
+            "RoleView.skill1 menuType=equip", "RoleView.skill2 index=1 menuType=equip", "RoleView.skill3 index=2 menuType=equip",
+            "RoleView.badge1 menuType=equip", "RoleView.badge2 index=1 menuType=equip", "RoleView.badge3 index=2 menuType=equip",
+            "AdventureStartView.adventureMap_1 ExploreMono", "AdventureStartView.towerBtn TowerMapItem", "AdventureStartView.pkBtn PkView",
+            "HomeMapView.weaponView ForgeView viewType=weapon", "HomeMapView.armorView ForgeView viewType=armor",
+            "HomeMapView.jewelryView ForgeView viewType=jewelry", "HomeMapView.goodsView ForgeView viewType=material",
+            "HomeMapView.shopView ShopView Market MarketBuyView MarketSellView IdentifyView", "HomeMapView.taskView OrderView",
+            "HomeMapView.magicView RecastItem StrenItem StrenTrans", "HomeMapView.wineShopView HeroShopView HeroCollectionView",
+            "HomeMapView.artifactView ArtifactView",
+            "TopMemu.systemview SystemView", "GameView.currencyView CurrencyView", "GameView.testlogin TestLogin",
+            "GameView.adLayer AdLoadAndPlay", "SystemView.vdGiftView VdGiftView", "CurrencyView.vdGiftView = SystemView.vdGiftView",
+        };
+
+        /// <summary>The scene's layers under the Canvas, on screen from the start: the adventure map behind the town.</summary>
+        static readonly string[] layers = { "AdventureStartView.adventureMap_1", "GameView.homeView", "GameView.adLayer" };
+
+        /// <summary>The scripts' widgets that sit in a view and that no code opens: on screen with their view.</summary>
+        internal static readonly string[] parts = { "EquipCell", "SkillCell", "BadgeCell", "HeroStarBar", "HeadList", "HeadCell", "CellShow", "NPCHead", "TabGroup", "TipGemCell", "TipDragonCell", "Progress" };
+
+        /// <summary>Bare objects that the scripts only ever show: the scene holds them hidden.</summary>
+        static readonly string[] hidden = { "CurrencyView.gmBtn", "LoginView.tranBtn", "LoginView.restartAlert", "SystemView.keyBg", "MenuView.endTips" };
 
         static object Field(object o, string name)
         {
@@ -122,6 +190,11 @@ namespace UnityEngine
                 case "click": result = Click(rest); break;
                 case "type": result = Type(rest); break;
                 case "show": return Show(rest);
+                case "pause":
+                    foreach (bool paused in new[] { true, false })
+                        foreach (MonoBehaviour mb in Engine.Behaviours()) Engine.Call(mb, "OnApplicationPause", paused);
+                    result = "paused and resumed";
+                    break;
                 case "wait":
                     Wait(float.Parse(rest, System.Globalization.CultureInfo.InvariantCulture));
                     return "waited " + rest + "s";
@@ -159,6 +232,11 @@ namespace UnityEngine
             Component c = Pick(target.Substring(0, dot));
             string name = target.Substring(dot + 1);
             string[] args = argText == "" ? new string[0] : argText.Split(' ');
+            if (args.Length == 0 && c.GetType().GetField(name)?.GetValue(c) is Button button)
+            {
+                button.onClick.Invoke();
+                return "pressed " + c.GetType().Name + "." + name;
+            }
             MethodInfo m = c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
                 .FirstOrDefault(x => x.Name == name && x.GetParameters().Count(p => !p.IsOptional) <= args.Length && x.GetParameters().Length >= args.Length);
             if (m == null) throw new ArgumentException("no public method " + name + " with " + args.Length + " arguments on " + c.GetType().Name);
@@ -194,7 +272,7 @@ namespace UnityEngine
 
         public static void Wait(float seconds)
         {
-            for (float t = 0; t < seconds - 1e-4f; t += FRAME) Engine.Frame(FRAME);
+            for (int n = (int)Math.Round(seconds / FRAME); n > 0; n--) Engine.Frame(FRAME);
         }
 
         /// <summary>A message that pops up is printed when it starts.</summary>

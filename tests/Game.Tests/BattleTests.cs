@@ -136,7 +136,7 @@ public class BattleTests
         GameFixture.Play("click BattleEnd.OnClickOk");
         Assert.Equal(AdventureState.stop, Adventure.state);
 
-        GameFixture.Play("click PkView.OnClickBtn");
+        GameFixture.Play("open PkView", "click PkView.OnClickBtn");
         WaitBattleEnd();
         Assert.Equal(first, Reports());
     }

@@ -10,5 +10,6 @@ public class AdLoadAndPlay : MonoBehaviour
     void Awake()
     {
         Ist = gameObject;
+        gameObject.SetActive(false);
     }
 }
