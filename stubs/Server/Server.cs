@@ -1,8 +1,10 @@
-// Stand-in for the game's server (Server): in process and in memory, no network. It keeps what the game
-// sends it (players, teams, scores, saves, VIP points, gifts) and answers each call from that, raising the
-// events that the game's code subscribes to.
+// Stand-in for the game's server (Server): in process, no network. It keeps what the game sends it (players,
+// teams, scores, saves, VIP points, gifts) in one JSON file in a server folder that every data folder on this
+// machine shares, and answers each call from that, raising the events that the game's code subscribes to.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
 using UnityEngine;
 
 public class Server
@@ -30,14 +32,50 @@ public class Server
         public string team;
     }
 
-    public readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
-    public readonly Dictionary<string, int> vipPoints = new Dictionary<string, int>();
-    public readonly Dictionary<int, string> transfers = new Dictionary<int, string>();
-    public readonly List<int> loaded = new List<int>();
+    /// <summary>the server's tables, kept in server.json in the server folder</summary>
+    public class Tables
+    {
+        public Dictionary<string, Player> players = new Dictionary<string, Player>();
+        public Dictionary<string, int> vipPoints = new Dictionary<string, int>();
+        public Dictionary<int, string> transfers = new Dictionary<int, string>();
+        public List<int> loaded = new List<int>();
+        /// <summary>gifts for a player's key, as an operator puts them in the file</summary>
+        public Dictionary<string, List<GiftVo>> gifts = new Dictionary<string, List<GiftVo>>();
+        /// <summary>the last data that Player_data (the device's key) and UpData (the save) sent for each player's key</summary>
+        public Dictionary<string, string> devices = new Dictionary<string, string>();
+        public Dictionary<string, string> saves = new Dictionary<string, string>();
+        public int season = 1;
+        /// <summary>the server's day (ServerTime.Today) when the daily star-up counts were last reset</summary>
+        public int day;
+    }
+
+    /// <summary>the folder that holds server.json (the Player's second argument)</summary>
+    public static string folder = "server";
+    static readonly JsonSerializerOptions json = new JsonSerializerOptions() { IncludeFields = true };
+    public Tables db = new Tables();
     public readonly List<string> reports = new List<string>();
-    public readonly Dictionary<string, List<GiftVo>> gifts = new Dictionary<string, List<GiftVo>>();
-    public int season = 1;
     bool linked;
+
+    void Read()
+    {
+        string file = Path.Combine(folder, "server.json");
+        db = File.Exists(file) ? JsonSerializer.Deserialize<Tables>(File.ReadAllText(file), json) : new Tables();
+    }
+
+    void Write()
+    {
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "server.json"), JsonSerializer.Serialize(db, json));
+    }
+
+    /// <summary>a new server day resets each player's daily star-up count</summary>
+    void NewDay()
+    {
+        if (db.day == ServerTime.Today()) return;
+        db.day = ServerTime.Today();
+        foreach (Player p in db.players.Values) p.num = 0;
+        Write();
+    }
 
     void Error(string flag, string msg)
     {
@@ -53,6 +91,9 @@ public class Server
     public void Ser()
     {
         linked = true;
+        Read();
+        TranView.tranOpen = 1;
+        OpenVd = 1;
         ServerTime.webTime = true;
         loginTime = Time.time;
         if (Event_LINK_OK != null) Event_LINK_OK();
@@ -66,7 +107,7 @@ public class Server
             Error("reg", "请输入昵称");
             return;
         }
-        foreach (Player p in players.Values)
+        foreach (Player p in db.players.Values)
         {
             if (p.name == name)
             {
@@ -75,15 +116,16 @@ public class Server
             }
         }
         string key = Config.RandKey(16);
-        players[key] = new Player() { name = name };
+        db.players[key] = new Player() { name = name };
         Config.username = name;
         Config.serverKey = key;
+        Write();
         if (Event_Reg_OK != null) Event_Reg_OK();
     }
 
     public void Test_login(string name)
     {
-        foreach (var kv in players)
+        foreach (var kv in db.players)
         {
             if (kv.Value.name == name)
             {
@@ -99,17 +141,18 @@ public class Server
     Player Me()
     {
         Player p;
-        return players.TryGetValue(Config.serverKey, out p) ? p : null;
+        return db.players.TryGetValue(Config.serverKey, out p) ? p : null;
     }
 
     public void PkScore()
     {
         Player p = Me();
         if (p == null) return;
+        NewDay();
         PkModel pk = Singleton<PkModel>.Instance;
         pk.pkLevel = p.level;
         pk.pkNum = p.num;
-        pk.season = season;
+        pk.season = db.season;
         pk.NetInit = true;
         if (Event_PK_OK != null) Event_PK_OK();
     }
@@ -123,19 +166,22 @@ public class Server
             return;
         }
         me.team = teamJson;
+        Write();
         Player rival = null;
-        foreach (Player p in players.Values)
+        foreach (Player p in db.players.Values)
         {
             if (p != me && p.team != null && (rival == null || Math.Abs(p.level - me.level) < Math.Abs(rival.level - me.level))) rival = p;
         }
-        if (Event_LoadHtml != null) Event_LoadHtml(flag, (rival ?? me).team);
+        if (rival == null) Error(flag, "暂时没有对手");
+        else if (Event_LoadHtml != null) Event_LoadHtml(flag, rival.team);
     }
 
     public void PkFree(string flag, string username, string teamJson)
     {
         Player me = Me();
         if (me != null) me.team = teamJson;
-        foreach (Player p in players.Values)
+        Write();
+        foreach (Player p in db.players.Values)
         {
             if (p.name == username && p.team != null)
             {
@@ -150,6 +196,7 @@ public class Server
     {
         Player me = Me();
         if (me == null) return;
+        NewDay();
         PkModel pk = Singleton<PkModel>.Instance;
         if (result == PK_RESULT.win && me.num < pk.MaxNum)
         {
@@ -160,12 +207,13 @@ public class Server
         {
             me.level--;
         }
+        Write();
         PkScore();
     }
 
     public void Ranking_list()
     {
-        List<Player> list = new List<Player>(players.Values);
+        List<Player> list = new List<Player>(db.players.Values);
         list.Sort((a, b) => b.level.CompareTo(a.level));
         PkModel pk = Singleton<PkModel>.Instance;
         pk.ranking_list = new List<RankingVo>();
@@ -192,25 +240,27 @@ public class Server
             return;
         }
         int points;
-        vipPoints.TryGetValue(pkey, out points);
-        vipPoints[pkey] = points + value * 10;
-        ChargeView.UpdateMsg(string.Format("{0} 充值{1}元，V点{2}", pkey, value, vipPoints[pkey]));
+        db.vipPoints.TryGetValue(pkey, out points);
+        db.vipPoints[pkey] = points + value * 10;
+        Write();
+        ChargeView.UpdateMsg(string.Format("{0} 充值{1}元，V点{2}", pkey, value, db.vipPoints[pkey]));
         if (pkey == Config.pKey) Vip();
     }
 
     public void Vip()
     {
         int points;
-        vipPoints.TryGetValue(Config.pKey, out points);
+        db.vipPoints.TryGetValue(Config.pKey, out points);
         Singleton<VipModel>.Instance.SetVip(points > 0 ? 1 : 0, points);
     }
 
     public void Gift()
     {
         List<GiftVo> list;
-        if (gifts.TryGetValue(Config.pKey, out list))
+        if (db.gifts.TryGetValue(Config.pKey, out list))
         {
-            gifts.Remove(Config.pKey);
+            db.gifts.Remove(Config.pKey);
+            Write();
             Singleton<GiftModel>.Instance.GotGift(list);
         }
         else
@@ -222,8 +272,9 @@ public class Server
     public void TranUpData()
     {
         int key;
-        do { key = UnityEngine.Random.Range(100000, 1000000); } while (transfers.ContainsKey(key));
-        transfers[key] = LoginView.gamefile;
+        do { key = UnityEngine.Random.Range(100000, 1000000); } while (db.transfers.ContainsKey(key));
+        db.transfers[key] = LoginView.gamefile;
+        Write();
         GameView.Instance.tranView.SetKey(key);
     }
 
@@ -231,14 +282,15 @@ public class Server
     {
         if (type == 1)
         {
-            transfers.Remove(key);
+            db.transfers.Remove(key);
+            Write();
             GameView.Instance.tranView.Tran_check(2);
         }
-        else if (loaded.Contains(key))
+        else if (db.loaded.Contains(key))
         {
             GameView.Instance.tranView.Tran_check(1);
         }
-        else if (!transfers.ContainsKey(key))
+        else if (!db.transfers.ContainsKey(key))
         {
             GameView.Instance.tranView.Tran_check(3);
         }
@@ -252,13 +304,14 @@ public class Server
     {
         int key;
         string data;
-        if (!int.TryParse(pwd, out key) || !transfers.TryGetValue(key, out data))
+        if (!int.TryParse(pwd, out key) || !db.transfers.TryGetValue(key, out data))
         {
             Alert.Instance.Show("转移密码错误", "确定", null);
             return;
         }
-        transfers.Remove(key);
-        loaded.Add(key);
+        db.transfers.Remove(key);
+        db.loaded.Add(key);
+        Write();
         SaveDataModel.SaveTxtFile(SaveDataModel.game_file, data);
         LoginView.gamefile = data;
         Alert.Instance.Show("存档转移成功", "确定", null);
@@ -267,12 +320,14 @@ public class Server
 
     public void Player_data()
     {
-        reports.Add("player_data " + Config.localKey);
+        db.devices[Config.pKey] = Config.localKey;
+        Write();
     }
 
     public void UpData()
     {
-        reports.Add("updata " + SaveDataModel.last_sd);
+        db.saves[Config.pKey] = SaveDataModel.last_sd;
+        Write();
     }
 
     public void Adv_login(int num, int adType, int isClickAd)

@@ -16,7 +16,7 @@ namespace UnityEngine
 
         public static int Main(string[] args)
         {
-            Boot(args.Length > 0 ? args[0] : "data");
+            Boot(args.Length > 0 ? args[0] : "data", args.Length > 1 ? args[1] : "server");
             string line;
             while (!Application.quit && (line = Console.ReadLine()) != null)
             {
@@ -30,9 +30,10 @@ namespace UnityEngine
             return 0;
         }
 
-        /// <summary>Builds the scene with the data folder and runs its first frame.</summary>
-        public static void Boot(string dataFolder)
+        /// <summary>Builds the scene with the data folder (and the server's folder) and runs its first frame.</summary>
+        public static void Boot(string dataFolder, string serverFolder = "server")
         {
+            global::Server.folder = System.IO.Path.GetFullPath(serverFolder);
             Application.persistentDataPath = System.IO.Path.GetFullPath(dataFolder);
             Directory.CreateDirectory(Application.persistentDataPath);
             PlayerPrefs.Reload();

@@ -16,11 +16,11 @@ public static class GameFixture
 {
     static readonly Assembly game = typeof(MainGame).Assembly;
 
-    public static string Boot(string data = null)
+    public static string Boot(string data = null, string server = null)
     {
         Reset();
         data = data ?? NewFolder();
-        Player.Boot(data);
+        Player.Boot(data, server ?? NewFolder());
         Player.Wait(6);
         return data;
     }

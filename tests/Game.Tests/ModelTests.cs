@@ -105,7 +105,7 @@ public class ModelTests
         VipModel vip = Singleton<VipModel>.Instance;
         vip.BuyGift(1);
         Assert.Equal(0, vip.adp);
-        Server.Instance.vipPoints[Config.pKey] = 10;
+        Server.Instance.db.vipPoints[Config.pKey] = 10;
         Server.Instance.Vip();
         vip.BuyGift(1);
         Assert.Equal(0, vip.vd);
