@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -13,19 +12,40 @@ public class Enchant : BasicAtt
     public void Calculate()
     {
         ResetValue();
-        if (type == Enchant_Type.im_all)
+        switch (type)
         {
-            foreach (FieldInfo f in typeof(BasicAtt).GetFields())
-            {
-                if (f.Name.StartsWith("im_") && f.FieldType == typeof(int)) f.SetValue(this, 1);
-            }
-            return;
+            case Enchant_Type.hurt: hurt = Mathf.RoundToInt(value); break;
+            case Enchant_Type.hp_lim: hp_lim = Mathf.RoundToInt(value); break;
+            case Enchant_Type.strength: strength = Mathf.RoundToInt(value); break;
+            case Enchant_Type.armor: armor = Mathf.RoundToInt(value); break;
+            case Enchant_Type.magic: magic = Mathf.RoundToInt(value); break;
+            case Enchant_Type.resist: resist = Mathf.RoundToInt(value); break;
+            case Enchant_Type.agility: agility = Mathf.RoundToInt(value); break;
+            case Enchant_Type.po_hp_lim: po_hp_lim = value; break;
+            case Enchant_Type.po_patk: po_patk = value; break;
+            case Enchant_Type.po_matk: po_matk = value; break;
+            case Enchant_Type.po_pdef: po_pdef = value; break;
+            case Enchant_Type.po_mdef: po_mdef = value; break;
+            case Enchant_Type.po_strength: po_strength = value; break;
+            case Enchant_Type.po_armor: po_armor = value; break;
+            case Enchant_Type.po_magic: po_magic = value; break;
+            case Enchant_Type.po_resist: po_resist = value; break;
+            case Enchant_Type.po_agility: po_agility = value; break;
+            case Enchant_Type.increased: increased = value; break;
+            case Enchant_Type.boss_increased: boss_increased = value; break;
+            case Enchant_Type.p_reflex: p_reflex = value; break;
+            case Enchant_Type.m_reflex: m_reflex = value; break;
+            case Enchant_Type.p_recovery: p_recovery = value; break;
+            case Enchant_Type.m_recovery: m_recovery = value; break;
+            case Enchant_Type.crit_hurt: crit_hurt = value; break;
+            case Enchant_Type.crit_hit: crit_hit = value; break;
+            case Enchant_Type.dodge: dodge = value; break;
+            case Enchant_Type.hit: hit = value; break;
+            case Enchant_Type.exp_ex: exp_ex = value; break;
+            case Enchant_Type.im_all:
+                im_silent = im_frozen = im_palsy = im_confusion = im_sleep = im_weak = im_seal = im_curse = im_poison = im_blind = im_cripple = 1;
+                break;
         }
-        FieldInfo field = typeof(BasicAtt).GetField(type.ToString());
-        if (field.FieldType == typeof(int))
-            field.SetValue(this, Mathf.RoundToInt(value));
-        else
-            field.SetValue(this, value);
     }
 }
 

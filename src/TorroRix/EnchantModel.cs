@@ -75,8 +75,6 @@ public class EnchantModel : Singleton<EnchantModel>
     //重置附魔属性
     public void Recast(GoodsVo goods)
     {
-        if (goods == null || goods.enchatList.Count == 0) return;
-        if (Singleton<BagModel>.Instance.materialBag.GetMaterialCount(RECAST_ID) == 0) return;
         Singleton<BagModel>.Instance.materialBag.DecMaterial(RECAST_ID, 1);
         goods.enchatList = RandomList(goods.basicData.level, goods.basicData.type, goods.enchatList.Count);
         goods.Calculate();

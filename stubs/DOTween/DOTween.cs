@@ -1,5 +1,5 @@
 // Stand-in for DOTween (DG.Tweening): the four calls the scripts make. Each moves its value from where it
-// is to its end over its duration on the engine's frame clock, then runs its completion callbacks.
+// is to its end over its duration on the engine's frame clock.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -12,7 +12,6 @@ namespace DG.Tweening
         readonly float duration;
         readonly Action<float> apply;
         float elapsed;
-        event Action completed;
 
         internal Tweener(float duration, Action<float> apply)
         {
@@ -21,8 +20,6 @@ namespace DG.Tweening
             if (running.Count == 0) Engine.FrameEnd += Step;
             running.Add(this);
         }
-
-        public Tweener OnComplete(Action action) { completed += action; return this; }
 
         static readonly List<Tweener> running = new List<Tweener>();
 
@@ -35,7 +32,6 @@ namespace DG.Tweening
                 t.apply(k);
                 if (k < 1) continue;
                 running.Remove(t);
-                t.completed?.Invoke();
             }
             if (running.Count == 0) Engine.FrameEnd -= Step;
         }

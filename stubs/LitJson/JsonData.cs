@@ -74,9 +74,7 @@ namespace LitJson
         }
 
         public static explicit operator int(JsonData d) { return Convert.ToInt32(Scalar(d)); }
-        public static explicit operator long(JsonData d) { return Convert.ToInt64(Scalar(d)); }
         public static explicit operator double(JsonData d) { return Convert.ToDouble(Scalar(d)); }
-        public static explicit operator float(JsonData d) { return Convert.ToSingle(Scalar(d)); }
         public static explicit operator bool(JsonData d) { return Convert.ToBoolean(Scalar(d)); }
         public static explicit operator string(JsonData d) { return d == null || d.value == null ? null : Convert.ToString(d.value, System.Globalization.CultureInfo.InvariantCulture); }
 

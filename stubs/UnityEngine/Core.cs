@@ -39,8 +39,8 @@ namespace UnityEngine
         public static Color green { get { return new Color(0, 1, 0); } }
     }
 
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum RuntimePlatform { WindowsEditor, IPhonePlayer, Android, LinuxPlayer }
+    public enum TextAnchor { UpperCenter, UpperRight, LowerCenter, LowerRight }
+    public enum RuntimePlatform { WindowsEditor, IPhonePlayer, LinuxPlayer }
     public static class SleepTimeout { public const int NeverSleep = -1; }
 
     public static class Mathf
@@ -62,7 +62,6 @@ namespace UnityEngine
     {
         public static System.Random source = new System.Random();
         public static int Range(int min, int max) { return max <= min ? min : source.Next(min, max); }
-        public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
     }
 
     public static class Time
@@ -81,7 +80,6 @@ namespace UnityEngine
         public static Action<string> output = Console.WriteLine;
         public static void Log(object message) { output("[log] " + message); }
         public static void LogWarning(object message) { output("[warning] " + message); }
-        public static void LogError(object message) { output("[error] " + message); }
         public static void LogException(Exception e) { output("[exception] " + e); }
     }
 
@@ -162,7 +160,7 @@ namespace UnityEngine
     }
 
     /// <summary>A blank placeholder, as wide as the adventure map art that ExploreMono measures.</summary>
-    public class Sprite : Object { public float width = 3008, height = 573; }
+    public class Sprite : Object { public float width = 3008; }
     public class AudioClip : Object { }
 
     public class Camera : Behaviour

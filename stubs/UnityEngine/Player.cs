@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: the program's Main. It builds the scene's roots, activates them as Unity
-// does, runs frames and plays typed commands from standard input (open, click, type, show, wait, pause, quit).
+// does, runs frames and plays typed commands from standard input (open, click, close, type, show, wait, pause, quit).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -189,6 +189,11 @@ namespace UnityEngine
             {
                 case "open": result = Open(rest); break;
                 case "click": result = Click(rest); break;
+                case "close":
+                    Component view = Pick(rest);
+                    view.gameObject.SetActive(false);
+                    result = "closed " + Path(view.gameObject);
+                    break;
                 case "type": result = Type(rest); break;
                 case "show": return Show(rest);
                 case "pause":

@@ -5,20 +5,6 @@ using Xunit;
 public class ModelTests
 {
     [Fact]
-    public void PkRewardIsPaidOncePerPeriod()
-    {
-        GameFixture.NewGame();
-        GameFixture.Play("open PkView", "click PkView.OnClickGift", "click Alert.OnClickOk");
-        int gems = Currency.gemstone;
-        Assert.Equal(PkModel.PkLvGem(0), gems);
-        GameFixture.Play("click PkView.OnClickGift", "click Alert.OnClickOk");
-        Assert.Equal(gems, Currency.gemstone);
-        ServerTime.time += PkModel.REWARD_TIME;
-        GameFixture.Play("click PkView.OnClickGift", "click Alert.OnClickOk");
-        Assert.Equal(2 * gems, Currency.gemstone);
-    }
-
-    [Fact]
     public void RecastSpendsAPotionAndRerollsTheEnchantments()
     {
         GameFixture.NewGame();

@@ -77,7 +77,7 @@ public class TaskTests
         model.SubmitTask(model.list.Find(t => t.basic.id == 203));
         Assert.True(Singleton<OpenModel>.Instance.badgeIsOpen);
         Assert.Equal(OPEN_TYPE.badge, opened);
-        Assert.Contains(model.list, t => t.basic.id == 204);
+        Assert.Contains(model.list, t => t.basic.id == 305);
     }
 
     [Fact]

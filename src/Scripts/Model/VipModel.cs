@@ -38,7 +38,6 @@ public class VipModel : Singleton<VipModel> {
 	}
 
 	public void BuyGift(int type){
-		if(type < 1 || type > GIFT_VD.Length) return;
 		int price = GIFT_VD[type - 1];
 		if(vd < price){
 			Alert.Instance.Show("V点不足", "确定", null);

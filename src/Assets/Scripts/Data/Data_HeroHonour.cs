@@ -27,7 +27,7 @@ public class Data_HeroHonour : Singleton<Data_HeroHonour>
     //星耀升级用的英雄碎片
     public int GetStuff(int heroId)
     {
-        return 300000 + heroId;
+        return Singleton<Data_HeroStar>.Instance.Get(heroId, 1).stuffid;
     }
 
     void Init()

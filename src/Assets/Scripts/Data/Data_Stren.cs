@@ -29,6 +29,7 @@ public class Data_Stren : Singleton<Data_Stren>
         data = new StrenBasic[20];
         int index = 0;
         StrenBasic tempData = null;
+        tempData = new StrenBasic() { level = 0, stone = 0, per = 0f, ba = 0 }; data[index++] = tempData;
         tempData = new StrenBasic() { level = 1, stone = 202401, per = 0.1f, ba = 2 }; data[index++] = tempData;
         tempData = new StrenBasic() { level = 2, stone = 202402, per = 0.2f, ba = 4 }; data[index++] = tempData;
         tempData = new StrenBasic() { level = 3, stone = 202403, per = 0.3f, ba = 6 }; data[index++] = tempData;

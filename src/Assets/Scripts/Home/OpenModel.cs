@@ -17,6 +17,17 @@ public class OpenModel : Singleton<OpenModel>
     //无尽深渊达到10层后开启水晶秘境
     public bool crysIsOpen { get { return towerIsOpen && Singleton<TowerBossModel>.Instance.towerLevel > 10; } }
 
+    public OpenModel()
+    {
+        Singleton<SceneModel>.Instance.Event_SceneDataChange += SceneChange;
+    }
+
+    //“远古秘境”开启离线挂机后解锁高级徽章宝箱
+    void SceneChange(SceneVo vo)
+    {
+        if (vo != null && vo.id == 108 && vo.state == 3) bigBoxIsOpen = true;
+    }
+
     public static string GetName(OPEN_TYPE type)
     {
         switch (type)
@@ -42,6 +53,7 @@ public class OpenModel : Singleton<OpenModel>
         switch (type)
         {
             case OPEN_TYPE.badge:
+                if (badgeIsOpen) return;
                 badgeIsOpen = true;
                 break;
         }
@@ -61,7 +73,6 @@ public class OpenModel : Singleton<OpenModel>
                 break;
             case 105: towerIsOpen = true; break;
             case 106: pkIsOpen = true; marketIsOpen = true; break;
-            case 107: bigBoxIsOpen = true; break;
         }
         Init();
     }

@@ -37,7 +37,7 @@ public class BuffList : BasicAtt
             }
             if (!has)
             {
-                list.Add(BuffVo.Copy(vo));
+                list.Add(vo);
             }
             Calculate();
         }

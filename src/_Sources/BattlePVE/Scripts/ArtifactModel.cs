@@ -177,10 +177,10 @@ public class ArtifactModel : Singleton<ArtifactModel> {
 		Dispatch (Event_ValueChange);
 	}
 
-	private BasicAtt CalculateProf (HERO_PROF prof)
+	public BasicAtt CalculateProf (HERO_PROF prof, List<ArtifactVo> artifacts = null)
 	{
 		BasicAtt att = new BasicAtt ();
-		foreach (ArtifactVo vo in list) {
+		foreach (ArtifactVo vo in artifacts ?? list) {
 			if (vo.attribute != null) {
 				att.AddValue (vo.attribute);
 				switch (prof) {

@@ -7,11 +7,9 @@ using UnityEngine.UI;
 public class BuffIcon : MonoBehaviour
 {
     public Image pic;
-    public int buffId;
 
     public void SetData(int id)
     {
-        buffId = id;
         BuffVo vo = Singleton<Data_Buff>.Instance.Get(id);
         if (vo != null)
         {

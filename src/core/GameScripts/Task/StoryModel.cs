@@ -58,9 +58,9 @@ public class StoryModel : Singleton<StoryModel>
     void StartGuide(GUIDE_TYPE type, bool main)
     {
         steps = GuideSteps(type);
-        stepIndex = 0;
+        stepIndex = FirstStep(type);
         isMain = main;
-        curStory = steps[0];
+        curStory = steps[stepIndex];
         Dispatch(Event_InitComplete);
     }
 
@@ -101,11 +101,18 @@ public class StoryModel : Singleton<StoryModel>
             if (!isSkip && curIndex < mainGuides.Length)
             {
                 steps = GuideSteps(mainGuides[curIndex]);
-                stepIndex = 0;
-                curStory = steps[0];
+                stepIndex = FirstStep(mainGuides[curIndex]);
+                curStory = steps[stepIndex];
             }
         }
         return curStory;
+    }
+
+    //引导开始时任务已经完成：“任务完成了，打开任务”这一步算作完成
+    int FirstStep(GUIDE_TYPE type)
+    {
+        TaskModel tasks = Singleton<TaskModel>.Instance;
+        return type == GUIDE_TYPE.taskFinishGuide && tasks.list.Exists(tasks.CheckTaskState) ? 1 : 0;
     }
 
     public void CloseOtherView()

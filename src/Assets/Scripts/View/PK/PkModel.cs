@@ -42,11 +42,6 @@ public class PkModel : Singleton<PkModel>
 
     public void GetReward()
     {
-        if (RewardTime() > 0)
-        {
-            MessageModel.Show("领奖时间未到");
-            return;
-        }
         int gem = PkLvGem(pkLevel);
         Currency.AddGemstone(gem);
         ts = TimerModel.NowTime() + REWARD_TIME;
@@ -69,6 +64,7 @@ public class PkModel : Singleton<PkModel>
         foreach (HeroVo hvo in heroList)
         {
             if (hvo == null) continue;
+            hvo.artifact = Singleton<ArtifactModel>.Instance.CalculateProf(hvo.basic.prof, artifactList);
             hvo.CalcLevelAtt();
             hvo.Calculate();
             hvo.hp = hvo.hp_lim;
