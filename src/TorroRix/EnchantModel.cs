@@ -47,6 +47,35 @@ public class EnchantModel : Singleton<EnchantModel>
         }
     }
 
+    //开始附魔：消耗一瓶附魔药水，按药水等级(202201为1级...202204为4级)抽取同样条数的附魔属性，用时为药水的制作时间
+    public void BeginEnchant(GoodsVo goods, int stoneId)
+    {
+        int level = stoneId - 202200;
+        Singleton<BagModel>.Instance.materialBag.DecMaterial(stoneId, 1);
+        Singleton<BagModel>.Instance.DecGoods(goods.id);
+        EnchantVo vo = new EnchantVo() { state = FROGE_STATE.Working, goods = goods, stoneVo = new MaterialVo(stoneId, 1) };
+        vo.startTime = TimerModel.NowTime();
+        vo.endTime = vo.startTime + Singleton<Data_MakeMaterial>.Instance.Get(stoneId).time;
+        vo.list = Draw(level, goods.basicData.type, level);
+        list.Add(vo);
+        switch (level)
+        {
+            case 1: Statistics.magicNs1++; break;
+            case 2: Statistics.magicNs2++; break;
+            case 3: Statistics.magicNs3++; break;
+            case 4: Statistics.magicNs4++; break;
+        }
+        Dispatch(Event_RedPointChange);
+    }
+
+    //取回附魔完成的装备
+    public void GetEnchantEquip(EnchantVo vo)
+    {
+        Singleton<BagModel>.Instance.AddGoods(vo.goods);
+        list.Remove(vo);
+        Dispatch(Event_RedPointChange);
+    }
+
     //有附魔完成
     public bool CheckComplete()
     {
@@ -83,7 +112,11 @@ public class EnchantModel : Singleton<EnchantModel>
 
     public static List<Enchant> RandomList(int equipLv, GOODS_TYPE type, int num)
     {
-        int level = Mathf.Clamp((equipLv - 1) / 4 + 1, 1, 4);
+        return Draw(Mathf.Clamp((equipLv - 1) / 4 + 1, 1, 4), type, num);
+    }
+
+    static List<Enchant> Draw(int level, GOODS_TYPE type, int num)
+    {
         List<EnchantBasic> basics = Singleton<Data_Enchant>.Instance.GetList(level, type);
         List<Enchant> enchants = new List<Enchant>();
         while (enchants.Count < num && basics.Count > 0)

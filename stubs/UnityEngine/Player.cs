@@ -120,7 +120,7 @@ namespace UnityEngine
             "HomeMapView.weaponView ForgeView viewType=weapon", "HomeMapView.armorView ForgeView viewType=armor",
             "HomeMapView.jewelryView ForgeView viewType=jewelry", "HomeMapView.goodsView ForgeView viewType=material",
             "HomeMapView.shopView ShopView Market MarketBuyView MarketSellView IdentifyView", "HomeMapView.taskView OrderView",
-            "HomeMapView.magicView RecastItem StrenItem StrenTrans", "HomeMapView.wineShopView HeroShopView HeroCollectionView",
+            "HomeMapView.magicView RecastItem StrenItem StrenTrans EnchantItem", "HomeMapView.wineShopView HeroShopView HeroCollectionView",
             "HomeMapView.artifactView ArtifactView",
             "TopMemu.systemview SystemView", "GameView.currencyView CurrencyView", "GameView.testlogin TestLogin",
             "GameView.adLayer AdLoadAndPlay", "SystemView.vdGiftView VdGiftView", "CurrencyView.vdGiftView = SystemView.vdGiftView",
