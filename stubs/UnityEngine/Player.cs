@@ -121,7 +121,7 @@ namespace UnityEngine
             "HomeMapView.jewelryView ForgeView viewType=jewelry", "HomeMapView.goodsView ForgeView viewType=material",
             "HomeMapView.shopView ShopView Market MarketBuyView MarketSellView IdentifyView", "HomeMapView.taskView OrderView",
             "HomeMapView.magicView RecastItem StrenItem StrenTrans EnchantItem", "HomeMapView.wineShopView HeroShopView HeroCollectionView",
-            "HomeMapView.artifactView ArtifactView",
+            "HomeMapView.artifactView ArtifactView", "HomeMapView.welView WelView",
             "TopMemu.systemview SystemView", "GameView.currencyView CurrencyView", "GameView.testlogin TestLogin",
             "GameView.adLayer AdLoadAndPlay", "SystemView.vdGiftView VdGiftView", "CurrencyView.vdGiftView = SystemView.vdGiftView",
         };
