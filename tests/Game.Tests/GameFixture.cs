@@ -104,12 +104,15 @@ public static class GameFixture
         return null;
     }
 
-    /// <summary>Runs Player commands, one a line, and returns what they printed.</summary>
+    /// <summary>Runs Player commands, one a line, and returns what they printed (the messages that popped up too).</summary>
     public static string Play(params string[] commands)
     {
         List<string> output = new List<string>();
         Action<string> old = UnityEngine.Debug.output;
+        TextWriter console = Console.Out;
+        StringWriter popped = new StringWriter();
         UnityEngine.Debug.output = s => output.Add(s);
+        Console.SetOut(popped);
         try
         {
             foreach (string c in commands) output.Add(Player.Run(c));
@@ -117,14 +120,36 @@ public static class GameFixture
         finally
         {
             UnityEngine.Debug.output = old;
+            Console.SetOut(console);
         }
+        output.Add(popped.ToString());
         return string.Join("\n", output);
     }
 
-    public static void NewGame()
+    public static void NewGame(string data = null, string server = null)
     {
-        Boot();
+        Boot(data, server);
         Play("click LoginView.OnClickNewGame");
         Assert.Equal(3, MainGame.isGameStart);
+    }
+
+    /// <summary>A new game past the guide, with the gold, diamonds, prestige and materials that a long game gathers.</summary>
+    public static void RichGame(params int[] materials)
+    {
+        NewGame();
+        Play("click StoryHelps.OnClickSkip");
+        Currency.AddGold(10000000);
+        Currency.AddGemstone(100000);
+        Currency.AddPrestige(1000000);
+        foreach (int id in materials) Singleton<BagModel>.Instance.materialBag.AddMaterial(id, 50);
+    }
+
+    /// <summary>Builds the weapon shop and forges daggers, each taken to the bag.</summary>
+    public static void ForgeDaggers(int n)
+    {
+        Play("click HomeMapView.OnClickOpenWeaponView", "click Alert.OnClickOk");
+        for (int i = 0; i < n; i++)
+            Play("click ForgeEquipCell#0.OnClick", "click ForgeView.OnClick", "wait 4", "click ForgingItem#0.OnClick");
+        Play("close ForgeView");
     }
 }
