@@ -13,10 +13,13 @@ public class BattleTests
         return Singleton<BagModel>.Instance.materialBag.list.Sum(m => m.num) + Currency.gold + Currency.prestige + Currency.pieces + Currency.gemstone;
     }
 
-    static void Enter(SceneVo scene)
+    //the map's button of that scene, as the adventure view lists them
+    static void Enter(int sceneId)
     {
-        GameFixture.Play("open ExploreMono");
-        Adventure.IntoScene(scene);
+        GameFixture.Play("click MenuView.OnClickMapView");
+        List<Component> maps = Player.All(typeof(MapItem)).Where(c => c.gameObject.activeInHierarchy).ToList();
+        int n = maps.FindIndex(c => ((MapItem)c).GetData().id == sceneId);
+        GameFixture.Play("click MapItem#" + n + ".OnClick");
     }
 
     //runs frames until BattleEnd shows
@@ -43,7 +46,7 @@ public class BattleTests
     {
         GameFixture.NewGame();
         int before = BagCount();
-        Enter(Singleton<SceneModel>.Instance.GetData(101));
+        Enter(101);
         WaitBattleEnd();
         Assert.Equal(BATTLE_RESULT.a_win, BattleModel.Instance.GetBattleResult());
         int drops = BattleModel.Instance.GetDropGoods().Sum(d => d.list.Sum(m => m.num));
@@ -62,7 +65,8 @@ public class BattleTests
         GameFixture.NewGame();
         bool ended = false;
         Adventure.Event_AdventureEnd += b => ended = b;
-        Enter(new SceneVo(1104, 2));
+        Singleton<SceneModel>.Instance.AddScene(108);
+        Enter(108);
         WaitBattleEnd();
         Assert.Equal(BATTLE_RESULT.b_win, BattleModel.Instance.GetBattleResult());
         Assert.True(Adventure.heroList[0].hp < Adventure.heroList[0].hp_lim);
@@ -76,8 +80,8 @@ public class BattleTests
     {
         GameFixture.NewGame();
         int before = BagCount();
-        Enter(Singleton<SceneModel>.Instance.GetData(101));
         Adventure.nextMonster = new MonsterTeam(12001);
+        Enter(101);
         WaitBattleEnd();
         int loot = Adventure.dropGoods.Sum(d => d.list.Sum(m => m.num));
         Assert.True(loot > 0);
@@ -92,8 +96,8 @@ public class BattleTests
     {
         GameFixture.NewGame();
         MakeStrong(Adventure.heroList[0]);
-        GameFixture.Play("open ExploreMono");
-        Singleton<TowerBossModel>.Instance.StartChallenge();
+        Singleton<OpenModel>.Instance.towerIsOpen = true;
+        GameFixture.Play("click MenuView.OnClickMapView", "click TowerMapItem.OnClickBtn");
         WaitBattleEnd();
         Assert.Equal(BATTLE_RESULT.a_win, BattleModel.Instance.GetBattleResult());
         Assert.Equal(2, Singleton<TowerBossModel>.Instance.towerLevel);
@@ -108,8 +112,9 @@ public class BattleTests
         Singleton<SceneModel>.Instance.AddScene(102);
         Singleton<SceneModel>.Instance.KillMonster(102, 10205);
         Assert.True(Singleton<SceneModel>.Instance.IsBossCome(102));
-        Enter(Singleton<SceneModel>.Instance.GetData(102));
-        Singleton<SceneModel>.Instance.InToBossScene(102);
+        Enter(102);
+        GameFixture.Play("click ExploreMono.ToBoss");
+        Assert.Equal(1102, Adventure.CurrentSceneId);
         WaitBattleEnd();
         Assert.True(Singleton<OpenModel>.Instance.magicIsOpen);
         GameFixture.Play("click BattleEnd.OnClickOk");
@@ -124,20 +129,57 @@ public class BattleTests
     [Fact]
     public void PkFightsWithTheSameRandomNumbersGiveTheSameReports()
     {
-        GameFixture.NewGame();
-        Server.Instance.Ser();
+        string server = GameFixture.NewFolder();
+        GameFixture.NewGame(null, server);
         Server.Instance.Reg("rival");
         Server.Instance.Pk("rival", Singleton<SaveDataModel>.Instance.SaveTeam());
+        GameFixture.NewGame(null, server);
         Server.Instance.Reg("tester");
-        GameFixture.Play("open PkView", "click PkView.OnClickBtn");
+        Singleton<OpenModel>.Instance.pkIsOpen = true;
+        GameFixture.Play("click MenuView.OnClickMapView", "click PkView.OnClickBtn");
         WaitBattleEnd();
         string first = Reports();
         Assert.Equal(300, Adventure.CurrentSceneId);
         GameFixture.Play("click BattleEnd.OnClickOk");
         Assert.Equal(AdventureState.stop, Adventure.state);
 
-        GameFixture.Play("open PkView", "click PkView.OnClickBtn");
+        GameFixture.Play("click MenuView.OnClickMapView", "click PkView.OnClickBtn");
         WaitBattleEnd();
         Assert.Equal(first, Reports());
+    }
+
+    [Fact]
+    public void SkillBossWinGivesANewSkillAndRaisesItsLevel()
+    {
+        GameFixture.NewGame();
+        MakeStrong(Adventure.heroList[0]);
+        Singleton<SceneModel>.Instance.AddSceneState(new SceneStateVo(SkillBossModel.SCENE_ID, 1));
+        Enter(SkillBossModel.SCENE_ID);
+        WaitBattleEnd();
+        Assert.Equal(2, Singleton<SkillBossModel>.Instance.bossLevel);
+        Assert.Equal(2, Singleton<SkillModel>.Instance.list.Count);
+    }
+
+    [Fact]
+    public void IdleRewardsGatherOverTimeAndTheSpeedUpCostsDiamonds()
+    {
+        GameFixture.NewGame();
+        GameFixture.Play("click StoryHelps.OnClickSkip");
+        Singleton<SceneModel>.Instance.AddSceneState(new SceneStateVo(101, 3));
+        AutoVo idle = Singleton<AutoModel>.Instance.GetData(101);
+        ServerTime.time += 10 * idle.basic.time;
+        Player.Wait(1);
+        int gathered = idle.AllDrop.Sum(m => m.num);
+        int before = Singleton<BagModel>.Instance.materialBag.list.Sum(m => m.num);
+        GameFixture.Play("click MenuView.OnClickMapView", "click AdventureStartView.AutoGotClick");
+        Assert.True(gathered > 0);
+        Assert.Equal(before + gathered, Singleton<BagModel>.Instance.materialBag.list.Sum(m => m.num));
+
+        Assert.Contains("钻石不足", GameFixture.Play("click MapItem#0.OnFastClick", "click AutoFastTip.OnFastClick", "click Alert.OnClickOk", "wait 1"));
+        Currency.AddGemstone(AutoModel.FAST_PRICE);
+        int sped = idle.AllDrop.Sum(m => m.num);
+        GameFixture.Play("click MapItem#0.OnFastClick", "click AutoFastTip.OnFastClick", "click Alert.OnClickOk");
+        Assert.Equal(0, Currency.gemstone);
+        Assert.True(idle.AllDrop.Sum(m => m.num) > sped);
     }
 }

@@ -9,8 +9,7 @@ public class JoinTests
     {
         GameFixture.NewGame();
         Player.Wait(2);
-        GameFixture.Play("open HomeMapView", "click HomeMapView.OnClickOpenWeaponView", "click Alert.OnClickOk",
-            "open ForgeView", "type ForgeView.viewType weapon", "open ForgeView",
+        GameFixture.Play("click HomeMapView.OnClickOpenWeaponView", "click Alert.OnClickOk",
             "click ForgeEquipCell#0.OnClick", "click ForgeView.OnClick");
         ForgingVo making = Singleton<ForgeModel>.Instance.makelist.First(m => m.type == BUILDING_TYPE.weapon);
         long end = making.completeTime;
@@ -34,9 +33,9 @@ public class JoinTests
     public void BossThatCameAndTheAdventureInProgressSurviveSaveAndLoad()
     {
         string data = GameFixture.Boot();
-        GameFixture.Play("click LoginView.OnClickNewGame", "open ExploreMono");
+        GameFixture.Play("click LoginView.OnClickNewGame");
         Singleton<SceneModel>.Instance.KillMonster(101, 10105);
-        Singleton<AdventureModel>.Instance.IntoScene(Singleton<SceneModel>.Instance.GetData(101));
+        GameFixture.Play("click MenuView.OnClickMapView", "click MapItem#0.OnClick");
         Player.Wait(6);
 
         GameFixture.Boot(data);
@@ -53,7 +52,7 @@ public class JoinTests
         GameFixture.NewGame();
         Singleton<OpenModel>.Instance.towerIsOpen = true;
         Singleton<TowerBossModel>.Instance.towerLevel = 11;
-        GameFixture.Play("open AdventureStartView");
+        GameFixture.Play("click MenuView.OnClickMapView");
         Component crystal = Player.All(typeof(MapItem)).Last(c => c.gameObject.activeInHierarchy);
         Assert.Equal(500, ((MapItem)crystal).GetData().id);
         int n = Player.All(typeof(MapItem)).Count(c => c.gameObject.activeInHierarchy) - 1;

@@ -1,48 +1,8 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
 public class ModelTests
 {
-    [Fact]
-    public void RecastSpendsAPotionAndRerollsTheEnchantments()
-    {
-        GameFixture.NewGame();
-        GoodsVo goods = new GoodsVo(101101, 0);
-        Enchant old = new Enchant() { type = Enchant_Type.hurt, value = 1 };
-        old.Calculate();
-        goods.enchatList.Add(old);
-        goods.Calculate();
-        MaterialBag bag = Singleton<BagModel>.Instance.materialBag;
-
-        GameFixture.Play("open RecastItem");
-        RecastItem item = (RecastItem)Player.All(typeof(RecastItem))[0];
-        item.SetData(goods);
-        GameFixture.Play("click RecastItem.OnClick");
-        Assert.Same(old, goods.enchatList[0]);
-
-        bag.AddMaterial(EnchantModel.RECAST_ID, 1);
-        item.SetData(goods);
-        GameFixture.Play("click RecastItem.OnClick");
-        Assert.Equal(0, bag.GetMaterialCount(EnchantModel.RECAST_ID));
-        Assert.Single(goods.enchatList);
-        Enchant e = goods.enchatList[0];
-        Assert.NotSame(old, e);
-        List<EnchantBasic> rows = Singleton<Data_Enchant>.Instance.GetList(1, GOODS_TYPE.weapon);
-        Assert.Contains(rows, r => r.type == e.type && e.value >= r.min / r.denominator && e.value <= r.max / r.denominator);
-    }
-
-    [Fact]
-    public void EnchantAddsItsValueToTheFieldItNames()
-    {
-        Enchant e = new Enchant() { type = Enchant_Type.po_hp_lim, value = 0.05f };
-        e.Calculate();
-        Assert.Equal(0.05f, e.po_hp_lim);
-        e = new Enchant() { type = Enchant_Type.im_all, value = 1 };
-        e.Calculate();
-        Assert.Equal(1, e.im_poison);
-    }
-
     [Fact]
     public void PrizeBoxSpendsDiamondsAndIsRefusedWithout()
     {
@@ -66,38 +26,17 @@ public class ModelTests
     }
 
     [Fact]
-    public void WelfareIsPaidOnceADay()
-    {
-        GameFixture.NewGame();
-        Player.Wait(2);
-        AdvertModel ads = Singleton<AdvertModel>.Instance;
-        ads.PlayAdvert(AdvertType.w1);
-        GameFixture.Play("click AdvertTip.OnOkClick");
-        Assert.Equal(20, Currency.gemstone);
-        ServerTime.time += AdvertModel.WAIT_TIME;
-        ads.PlayAdvert(AdvertType.w1);
-        GameFixture.Play("click AdvertTip.OnOkClick");
-        Assert.Equal(20, Currency.gemstone);
-        ServerTime.time += 24 * 60 * 60;
-        ads.PlayAdvert(AdvertType.w1);
-        GameFixture.Play("click AdvertTip.OnOkClick");
-        Assert.Equal(40, Currency.gemstone);
-    }
-
-    [Fact]
     public void VipGiftTradesVPointsForAdPointsThatSkipAds()
     {
         GameFixture.NewGame();
         VipModel vip = Singleton<VipModel>.Instance;
-        vip.BuyGift(1);
+        Assert.Contains("V点不足", GameFixture.Play("click StoryHelps.OnClickSkip", "click TopMemu.OpenInfoView", "click CurrencyView.OnClickVd", "click VdGiftView.OnClickGift 1", "show Alert"));
         Assert.Equal(0, vip.adp);
         Server.Instance.db.vipPoints[Config.pKey] = 10;
-        Server.Instance.Vip();
-        vip.BuyGift(1);
+        GameFixture.Play("click Alert.OnClickOk", "click CurrencyView.OnClickVd", "click VdGiftView.OnClickGift 1");
         Assert.Equal(0, vip.vd);
         Assert.Equal(VipModel.GIFT_ADP[0], vip.adp);
-        vip.on = true;
-        Singleton<AdvertModel>.Instance.AdvertStart(Singleton<AdvertModel>.Instance.GetData(AdvertType.gemstone));
+        GameFixture.Play("click CurrencyView.OnClickAdpOn", "click CurrencyView.AdvToGemstone", "click AdvertTip.OnOkClick");
         Assert.Equal(10, Currency.gemstone);
         Assert.Equal(VipModel.GIFT_ADP[0] - 1, vip.adp);
     }

@@ -7,15 +7,14 @@ public class TaskTests
     public void FirstTaskCountsAForgedDaggerAndPaysOnce()
     {
         GameFixture.NewGame();
-        GameFixture.Play("open HomeMapView", "click HomeMapView.OnClickOpenWeaponView", "click Alert.OnClickOk",
-            "open ForgeView", "type ForgeView.viewType weapon", "open ForgeView",
+        GameFixture.Play("click HomeMapView.OnClickOpenWeaponView", "click Alert.OnClickOk",
             "click ForgeEquipCell#0.OnClick", "click ForgeView.OnClick", "wait 4");
         TaskVo task = Singleton<TaskModel>.Instance.list[0];
         Assert.Equal(1, task.condList[0].killnum);
         Assert.True(Singleton<TaskModel>.Instance.CheckTaskState(task));
 
         int gold = Currency.gold;
-        GameFixture.Play("open TaskView", "click TaskViewItem#0.OnClick");
+        GameFixture.Play("click MenuView.OnClickTaskView", "click TaskViewItem#0.OnClick");
         Assert.Equal(gold + 100, Currency.gold);
         Assert.Equal(101, Singleton<TaskModel>.Instance.list[0].basic.id);
         Singleton<TaskModel>.Instance.SubmitTask(task);
@@ -70,7 +69,8 @@ public class TaskTests
     {
         GameFixture.NewGame();
         OPEN_TYPE opened = OPEN_TYPE.DEFAULT;
-        Singleton<OpenModel>.Instance.Event_OpenModel += t => opened = t;
+        int times = 0;
+        Singleton<OpenModel>.Instance.Event_OpenModel += t => { opened = t; times++; };
         TaskModel model = Singleton<TaskModel>.Instance;
         model.AddTask(203);
         model.Counter(TASK_COND_TYPE.kill, 10408, 1);
@@ -78,6 +78,8 @@ public class TaskTests
         Assert.True(Singleton<OpenModel>.Instance.badgeIsOpen);
         Assert.Equal(OPEN_TYPE.badge, opened);
         Assert.Contains(model.list, t => t.basic.id == 305);
+        Singleton<OpenModel>.Instance.BossWin(104);
+        Assert.Equal(1, times);
     }
 
     [Fact]
@@ -92,5 +94,17 @@ public class TaskTests
         Assert.Equal(1, story.curStory.step);
         story.FinishStep(1);
         Assert.Equal(2, story.curStory.step);
+    }
+
+    [Fact]
+    public void GuideLeadsFromTheForgeToTheTaskViewAndOnToTheAdventure()
+    {
+        GameFixture.NewGame();
+        StoryModel story = Singleton<StoryModel>.Instance;
+        GameFixture.Play("click StoryHelps.Onclick", "click HomeMapView.OnClickOpenWeaponView", "click Alert.OnClickOk",
+            "click ForgeEquipCell#0.OnClick", "click ForgeView.OnClick", "wait 4", "click ForgingItem#0.OnClick", "close ForgeView");
+        Assert.True(story.IsGuiding(GUIDE_TYPE.taskFinishGuide));
+        GameFixture.Play("click MenuView.OnClickTaskView", "click TaskViewItem#0.OnClick", "close TaskView");
+        Assert.True(story.IsGuiding(GUIDE_TYPE.adventrueStartGuide));
     }
 }
