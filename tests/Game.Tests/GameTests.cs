@@ -7,7 +7,11 @@ public class NewGameAndSaveTests
     [Fact]
     public void NewGameStartsWithTheFirstHeroSkillSceneAndTask()
     {
-        GameFixture.NewGame();
+        GameFixture.Boot();
+        string screen = GameFixture.Play("show");
+        Assert.DoesNotContain("adLayer", screen);
+        Assert.DoesNotContain("restartAlert", screen);
+        GameFixture.Play("click LoginView.OnClickNewGame");
         Assert.Equal(1001, Singleton<HeroModel>.Instance.GetHeroTeam(1)[0].id);
         Assert.Contains(Singleton<SkillModel>.Instance.list, s => s.id == 1103);
         Assert.NotNull(Singleton<SceneModel>.Instance.GetData(101));
