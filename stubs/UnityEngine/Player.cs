@@ -91,8 +91,16 @@ namespace UnityEngine
             foreach (string entry in hidden)
             {
                 string[] at = entry.Split('.');
-                ((GameObject)Field(Object(Find(at[0])), at[1])).activeSelf = false;
+                object held = Field(Object(Find(at[0])), at[1]);
+                (held as GameObject ?? ((Component)held).gameObject).activeSelf = false;
             }
+            // The bag's tabs: a toggle that shows the material store's grid in place of the gear grid.
+            Component bag = Object(Find("BagView"));
+            GameObject stuff = (GameObject)Field(Object(Find("MaterialStoreView")), "grid");
+            Toggle tab = new GameObject("materialTab").AddComponent<Toggle>();
+            tab.transform.SetParent(bag.transform);
+            tab.onValueChanged.AddListener(() => { ((GameObject)Field(bag, "grid")).SetActive(!tab.isOn); stuff.SetActive(tab.isOn); });
+            stuff.activeSelf = false;
             foreach (GameObject go in roots) go.SetActive(true);
             canvas.SetActive(true);
             Engine.Frame(FRAME);
@@ -119,21 +127,24 @@ namespace UnityEngine
             "AdventureStartView.adventureMap_1 ExploreMono", "AdventureStartView.towerBtn TowerMapItem", "AdventureStartView.pkBtn PkView",
             "HomeMapView.weaponView ForgeView viewType=weapon", "HomeMapView.armorView ForgeView viewType=armor",
             "HomeMapView.jewelryView ForgeView viewType=jewelry", "HomeMapView.goodsView ForgeView viewType=material",
-            "HomeMapView.shopView ShopView Market MarketBuyView MarketSellView IdentifyView", "HomeMapView.taskView OrderView",
+            "HomeMapView.shopView ShopView Market IdentifyView", "Market.buyTab MarketBuyView", "Market.sellTab MarketSellView", "HomeMapView.taskView OrderView",
             "HomeMapView.magicView RecastItem StrenItem StrenTrans EnchantItem", "HomeMapView.wineShopView HeroShopView HeroCollectionView",
             "HomeMapView.artifactView ArtifactView", "HomeMapView.welView WelView",
             "TopMemu.systemview SystemView", "GameView.currencyView CurrencyView", "GameView.testlogin TestLogin",
-            "GameView.adLayer AdLoadAndPlay", "SystemView.vdGiftView VdGiftView", "CurrencyView.vdGiftView = SystemView.vdGiftView",
+            "GameView.adLayer AdLoadAndPlay", "SystemView.vdGiftView VdGiftView", "CurrencyView.vdGiftView VdGiftView",
         };
 
         /// <summary>The scene's layers under the Canvas, on screen from the start: the adventure map behind the town.</summary>
         static readonly string[] layers = { "AdventureStartView.adventureMap_1", "GameView.homeView", "GameView.adLayer" };
 
         /// <summary>The scripts' widgets that sit in a view and that no code opens: on screen with their view.</summary>
-        internal static readonly string[] parts = { "EquipCell", "SkillCell", "BadgeCell", "HeroStarBar", "HeadList", "HeadCell", "CellShow", "NPCHead", "TabGroup", "TipGemCell", "TipDragonCell", "Progress" };
+        internal static readonly string[] parts = { "EquipCell", "SkillCell", "BadgeCell", "HeroStarBar", "HeadList", "HeadCell", "CellShow", "NPCHead", "TabGroup", "TipGemCell", "TipDragonCell", "Progress", "ShowStuff" };
+
+        /// <summary>Widgets that the scene holds inside another of the same view: "widget container".</summary>
+        internal static readonly string[] inside = { "strenTxt strenContainer" };
 
         /// <summary>Bare objects that the scripts only ever show: the scene holds them hidden.</summary>
-        static readonly string[] hidden = { "CurrencyView.gmBtn", "LoginView.tranBtn", "LoginView.restartAlert", "SystemView.keyBg", "MenuView.endTips" };
+        static readonly string[] hidden = { "CurrencyView.gmBtn", "LoginView.tranBtn", "LoginView.restartAlert", "SystemView.keyBg", "MenuView.endTips", "HomeMapView.magicPoint", "BattleEnd.overTimeTip" };
 
         static object Field(object o, string name)
         {
@@ -171,11 +182,8 @@ namespace UnityEngine
         {
             int n = 0, i = spec.IndexOf('#');
             if (i >= 0) { n = int.Parse(spec.Substring(i + 1)); spec = spec.Substring(0, i); }
-            List<Component> all = All(Find(spec));
-            List<Component> active = all.Where(c => c.gameObject.activeInHierarchy).ToList();
-            if (n < active.Count) return active[n];
-            if (i < 0 && all.Count > 0) return all[0];
-            throw new ArgumentException("no active " + spec + (i >= 0 ? "#" + n : ""));
+            List<Component> active = All(Find(spec)).Where(c => c.gameObject.activeInHierarchy).ToList();
+            return n < active.Count ? active[n] : null;
         }
 
         /// <summary>Runs one command and returns what it prints.</summary>
@@ -191,6 +199,7 @@ namespace UnityEngine
                 case "click": result = Click(rest); break;
                 case "close":
                     Component view = Pick(rest);
+                    if (view == null) return rest + " is not on the screen";
                     view.gameObject.SetActive(false);
                     result = "closed " + Path(view.gameObject);
                     break;
@@ -236,10 +245,12 @@ namespace UnityEngine
             string argText = spec.Substring(target.Length).Trim();
             int dot = target.LastIndexOf('.');
             Component c = Pick(target.Substring(0, dot));
+            if (c == null) return target.Substring(0, dot) + " is not on the screen";
             string name = target.Substring(dot + 1);
             string[] args = argText == "" ? new string[0] : argText.Split(' ');
             if (args.Length == 0 && c.GetType().GetField(name)?.GetValue(c) is Button button)
             {
+                if (!button.gameObject.activeInHierarchy || !button.interactable) return target + " is not on the screen or is off";
                 button.onClick.Invoke();
                 return "pressed " + c.GetType().Name + "." + name;
             }
@@ -267,12 +278,12 @@ namespace UnityEngine
             string text = spec.Substring(target.Length).Trim();
             int dot = target.LastIndexOf('.');
             Component c = Pick(target.Substring(0, dot));
-            FieldInfo field = c.GetType().GetField(target.Substring(dot + 1));
-            object f = field.GetValue(c);
+            if (c == null) return target.Substring(0, dot) + " is not on the screen";
+            string name = target.Substring(dot + 1);
+            object f = c.GetType().GetField(name)?.GetValue(c) ?? c.transform.children.FirstOrDefault(x => x.gameObject.name == name)?.GetComponent<Toggle>();
             if (f is InputField input) input.text = text;
-            else if (f is Toggle toggle) toggle.isOn = bool.Parse(text);
-            else if (field.FieldType.IsEnum || field.FieldType.IsPrimitive || field.FieldType == typeof(string)) field.SetValue(c, Parse(text, field.FieldType));
-            else throw new ArgumentException(target + " is no InputField, Toggle or value");
+            else if (f is Toggle toggle) { toggle.isOn = bool.Parse(text); toggle.onValueChanged.Invoke(); }
+            else throw new ArgumentException(target + " is no InputField or Toggle");
             return "typed " + target + " = " + text;
         }
 

@@ -47,6 +47,7 @@ namespace UnityEngine.UI
     public class Toggle : Selectable
     {
         public bool isOn;
+        internal Events.UnityEvent onValueChanged = new Events.UnityEvent();
     }
 
     public class InputField : Selectable

@@ -175,10 +175,10 @@ public class BattleTests
         Assert.True(gathered > 0);
         Assert.Equal(before + gathered, Singleton<BagModel>.Instance.materialBag.list.Sum(m => m.num));
 
-        Assert.Contains("钻石不足", GameFixture.Play("click MapItem#0.OnFastClick", "click AutoFastTip.OnFastClick", "click Alert.OnClickOk", "wait 1"));
+        Assert.Contains("钻石不足", GameFixture.Play("click MapItem#0.OnFastClick", "click AutoFastTip.OnFastClick", "wait 1"));
         Currency.AddGemstone(AutoModel.FAST_PRICE);
         int sped = idle.AllDrop.Sum(m => m.num);
-        GameFixture.Play("click MapItem#0.OnFastClick", "click AutoFastTip.OnFastClick", "click Alert.OnClickOk");
+        GameFixture.Play("click MapItem#0.OnFastClick", "click AutoFastTip.OnFastClick");
         Assert.Equal(0, Currency.gemstone);
         Assert.True(idle.AllDrop.Sum(m => m.num) > sped);
     }

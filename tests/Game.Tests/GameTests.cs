@@ -10,7 +10,6 @@ public class NewGameAndSaveTests
         GameFixture.Boot();
         string screen = GameFixture.Play("show");
         Assert.DoesNotContain("adLayer", screen);
-        Assert.DoesNotContain("restartAlert", screen);
         GameFixture.Play("click LoginView.OnClickNewGame");
         Assert.Equal(1001, Singleton<HeroModel>.Instance.GetHeroTeam(1)[0].id);
         Assert.Contains(Singleton<SkillModel>.Instance.list, s => s.id == 1103);

@@ -120,6 +120,11 @@ public class HeroTests
         foreach (int id in new[] { 101102, 101101, 101201 }) Singleton<BagModel>.Instance.AddGoods(new GoodsVo(id, 0));
         GameFixture.Play("click MenuView.OnClickEquipView", "wait 3", "click BagView.OnResortGoods");
         Assert.Equal(new[] { 101101, 101102, 101201 }, Bag.Select(g => g.basicData.basic_id).ToArray());
+        MaterialBag materials = Singleton<BagModel>.Instance.materialBag;
+        materials.AddMaterial(201102, 1);
+        materials.AddMaterial(201101, 1);
+        GameFixture.Play("type BagView.materialTab true", "wait 3", "click BagView.OnResortGoods", "type BagView.materialTab false");
+        Assert.Equal(materials.list.Select(m => m.basic.basic_id).OrderBy(id => id), materials.list.Select(m => m.basic.basic_id));
         Assert.Contains(Bag[0].basicData.name, GameFixture.Play("click EquipCell#0.OnClick", "show EquipTips"));
         GameFixture.Play("click EquipTips.lockitBtn");
         Assert.True(Bag[0].locked > 0);

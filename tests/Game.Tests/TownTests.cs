@@ -69,9 +69,9 @@ public class TownTests
         int price = Bag[0].price;
         GameFixture.Play("click HomeMapView.OnClickOpenShopView", "click Alert.OnClickOk", "click ShopItem#0.OnClick", "click SelectEquipItem#0.OnSelectClick");
         Assert.Empty(Bag);
-        Assert.Contains("钻石不足", GameFixture.Play("click ShopView.OnClickFast", "click ShopFastTip.OnFastClick", "click Alert.OnClickOk", "wait 1"));
+        Assert.Contains("钻石不足", GameFixture.Play("click ShopView.OnClickFast", "click ShopFastTip.OnFastClick", "wait 1"));
         Currency.AddGemstone(ShopModel.FAST_PRICE);
-        GameFixture.Play("click ShopView.OnClickFast", "click ShopFastTip.OnFastClick", "click Alert.OnClickOk", "click ShopView.OnGetAll");
+        GameFixture.Play("click ShopView.OnClickFast", "click ShopFastTip.OnFastClick", "click ShopView.OnGetAll");
         Assert.Equal(0, Currency.gemstone);
         Assert.True(Currency.gold >= price);
         Assert.Equal(1, Singleton<TaskModel>.Instance.list.Count);
