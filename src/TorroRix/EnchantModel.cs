@@ -21,6 +21,7 @@ public class EnchantModel : Singleton<EnchantModel>
     {
         this.list = list;
         Timer();
+        Dispatch(Event_RedPointChange);
     }
 
     void Timer()
@@ -105,14 +106,9 @@ public class EnchantModel : Singleton<EnchantModel>
     public void Recast(GoodsVo goods)
     {
         Singleton<BagModel>.Instance.materialBag.DecMaterial(RECAST_ID, 1);
-        goods.enchatList = RandomList(goods.basicData.level, goods.basicData.type, goods.enchatList.Count);
+        goods.enchatList = new List<Enchant>();
         goods.Calculate();
         MessageModel.Show("附魔属性已重置");
-    }
-
-    public static List<Enchant> RandomList(int equipLv, GOODS_TYPE type, int num)
-    {
-        return Draw(Mathf.Clamp((equipLv - 1) / 4 + 1, 1, 4), type, num);
     }
 
     static List<Enchant> Draw(int level, GOODS_TYPE type, int num)

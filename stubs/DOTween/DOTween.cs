@@ -66,3 +66,8 @@ namespace DG.Tweening
         }
     }
 }
+
+// DOTween's path plugin: the scripts name it in a using and call nothing of it.
+namespace DG.Tweening.Plugins.Core.PathCore
+{
+}

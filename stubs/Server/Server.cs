@@ -49,7 +49,8 @@ public class Server
         public int day;
     }
 
-    /// <summary>the folder that holds server.json (the Player's second argument)</summary>
+    /// <summary>the folder that holds server.json (the Player's second argument); each call reads it again, as
+    /// other devices on this machine may have changed it</summary>
     public static string folder = "server";
     static readonly JsonSerializerOptions json = new JsonSerializerOptions() { IncludeFields = true };
     public Tables db = new Tables();
@@ -101,6 +102,7 @@ public class Server
 
     public void Reg(string name)
     {
+        Read();
         name = name == null ? "" : name.Trim();
         if (name == "")
         {
@@ -125,6 +127,7 @@ public class Server
 
     public void Test_login(string name)
     {
+        Read();
         foreach (var kv in db.players)
         {
             if (kv.Value.name == name)
@@ -146,6 +149,7 @@ public class Server
 
     public void PkScore()
     {
+        Read();
         Player p = Me();
         if (p == null) return;
         NewDay();
@@ -159,6 +163,7 @@ public class Server
 
     public void Pk(string flag, string teamJson)
     {
+        Read();
         Player me = Me();
         if (me == null)
         {
@@ -178,6 +183,7 @@ public class Server
 
     public void PkFree(string flag, string username, string teamJson)
     {
+        Read();
         Player me = Me();
         if (me != null) me.team = teamJson;
         Write();
@@ -194,14 +200,17 @@ public class Server
 
     public void PkResult(PK_RESULT result)
     {
+        Read();
         Player me = Me();
         if (me == null) return;
         NewDay();
         PkModel pk = Singleton<PkModel>.Instance;
-        if (result == PK_RESULT.win && me.num < pk.MaxNum)
+        //段位提升到铂金之后，限制每天最多提升MaxNum星
+        bool capped = me.level >= Array.FindIndex(Singleton<Data_PkLevel>.Instance.data, name => name.StartsWith("铂金"));
+        if (result == PK_RESULT.win && (!capped || me.num < pk.MaxNum))
         {
             me.level++;
-            me.num++;
+            if (capped) me.num++;
         }
         else if (result == PK_RESULT.lose && me.level > 0)
         {
@@ -213,6 +222,7 @@ public class Server
 
     public void Ranking_list()
     {
+        Read();
         List<Player> list = new List<Player>(db.players.Values);
         list.Sort((a, b) => b.level.CompareTo(a.level));
         PkModel pk = Singleton<PkModel>.Instance;
@@ -228,6 +238,7 @@ public class Server
     /// <summary>VIP points kept per player key; only the GM tool (ChargeView, with gm set) adds them</summary>
     public void SetVip(string pkey, string rmb, int istest)
     {
+        Read();
         if (gm <= 0)
         {
             ChargeView.UpdateMsg("没有权限");
@@ -249,6 +260,7 @@ public class Server
 
     public void Vip()
     {
+        Read();
         int points;
         db.vipPoints.TryGetValue(Config.pKey, out points);
         Singleton<VipModel>.Instance.SetVip(points > 0 ? 1 : 0, points);
@@ -256,6 +268,7 @@ public class Server
 
     public void Gift()
     {
+        Read();
         List<GiftVo> list;
         if (db.gifts.TryGetValue(Config.pKey, out list))
         {
@@ -271,6 +284,7 @@ public class Server
 
     public void TranUpData()
     {
+        Read();
         int key;
         do { key = UnityEngine.Random.Range(100000, 1000000); } while (db.transfers.ContainsKey(key));
         db.transfers[key] = LoginView.gamefile;
@@ -280,6 +294,7 @@ public class Server
 
     public void Tran_check(int key, int type)
     {
+        Read();
         if (type == 1)
         {
             db.transfers.Remove(key);
@@ -302,6 +317,7 @@ public class Server
 
     public void Load_data(string pwd)
     {
+        Read();
         int key;
         string data;
         if (!int.TryParse(pwd, out key) || !db.transfers.TryGetValue(key, out data))
@@ -320,12 +336,14 @@ public class Server
 
     public void Player_data()
     {
+        Read();
         db.devices[Config.pKey] = Config.localKey;
         Write();
     }
 
     public void UpData()
     {
+        Read();
         db.saves[Config.pKey] = SaveDataModel.last_sd;
         Write();
     }

@@ -158,10 +158,12 @@ public class TownTests
             "click EnchantItem.OnClickStart", "click EnchantItem.OnClickAD", "click AdvertTip.OnOkClick", "click EnchantItem.OnClick");
         Assert.All(Bag, g => Assert.Single(g.enchatList));
 
-        List<Enchant> old = Bag.Select(g => g.enchatList[0]).ToList();
         GameFixture.Play("click RecastItem.OnClick", "click SelectEquipItem#0.OnSelectClick", "click RecastItem.OnClick");
         Assert.Equal(49, Singleton<BagModel>.Instance.materialBag.GetMaterialCount(EnchantModel.RECAST_ID));
-        Assert.Equal(1, Bag.Count(g => !old.Contains(g.enchatList[0])));
+        GoodsVo cleared = Bag.Single(g => g.enchatList.Count == 0);
+        GameFixture.Play("click EnchantItem.OnClick", "click SelectEquipItem#0.OnSelectClick", "click EnchantItem.OnClickStone", "click SelectMaterialItem#0.OnSelectClick",
+            "click EnchantItem.OnClickStart");
+        Assert.Same(cleared, Singleton<EnchantModel>.Instance.list[0].goods);
     }
 
     [Fact]

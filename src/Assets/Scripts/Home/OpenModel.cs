@@ -68,9 +68,7 @@ public class OpenModel : Singleton<OpenModel>
         {
             case 102: magicIsOpen = true; break;
             case 103: artifactIsOpen = true; break;
-            case 104:
-                if (!badgeIsOpen) Open(OPEN_TYPE.badge);
-                break;
+            case 104: Open(OPEN_TYPE.badge); break;
             case 105: towerIsOpen = true; break;
             case 106: pkIsOpen = true; marketIsOpen = true; break;
         }

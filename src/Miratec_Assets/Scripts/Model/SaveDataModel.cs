@@ -425,6 +425,7 @@ public class SaveDataModel : Singleton<SaveDataModel>
             Singleton<WelModel>.Instance.Init();
             Singleton<TaskModel>.Instance.Init();
             Singleton<BoxModel>.Instance.Init();
+            Singleton<AutoModel>.Instance.Init();
             if (ver < SaveDataModel.version && Singleton<TowerBossModel>.Instance.towerLevel > 100) {
                 Singleton<TaskModel>.Instance.AddTask(131);
             }

@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using LitJson;
+using Tinder;
 
 /// <summary>
 /// 资源转移

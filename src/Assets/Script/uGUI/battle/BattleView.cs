@@ -161,7 +161,7 @@ public class BattleView : MonoBehaviour
         List<int> skills = null;
         if (IsPk())
         {
-            Server.Instance.PkResult(result == BATTLE_RESULT.a_win ? PK_RESULT.win : PK_RESULT.lose);
+            if (model.scene.basic.id == 300) Server.Instance.PkResult(result == BATTLE_RESULT.a_win ? PK_RESULT.win : PK_RESULT.lose);
         }
         else if (result == BATTLE_RESULT.a_win)
         {

@@ -42,6 +42,11 @@ public class PkModel : Singleton<PkModel>
 
     public void GetReward()
     {
+        if (RewardTime() > 0)
+        {
+            MessageModel.Show("领奖时间未到");
+            return;
+        }
         int gem = PkLvGem(pkLevel);
         Currency.AddGemstone(gem);
         ts = TimerModel.NowTime() + REWARD_TIME;

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using DG.Tweening.Plugins.Core.PathCore;
 using System.Collections.Generic;
 
 public class RoleMono : MonoBehaviour
