@@ -163,8 +163,12 @@ public class BattleTests
     [Fact]
     public void IdleRewardsGatherOverTimeAndTheSpeedUpCostsDiamonds()
     {
+        //a game saved before any map went idle, loaded again
         GameFixture.NewGame();
         GameFixture.Play("click StoryHelps.OnClickSkip");
+        Singleton<SaveDataModel>.Instance.SaveGame();
+        GameFixture.Boot(Application.persistentDataPath, Server.folder);
+        GameFixture.Play("click LoginView.OnClickLoad");
         Singleton<SceneModel>.Instance.AddSceneState(new SceneStateVo(101, 3));
         AutoVo idle = Singleton<AutoModel>.Instance.GetData(101);
         ServerTime.time += 10 * idle.basic.time;

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -26,6 +27,15 @@ public class ServerTests
         GameFixture.Play("open TestLogin", "type TestLogin.txtInput Alice", "click TestLogin.OnClickRegist");
         Assert.Equal("Alice", Config.username);
         Assert.Contains("没有这个玩家", GameFixture.Play("open TestLogin", "type TestLogin.txtInput Bob", "click TestLogin.OnClickRegist", "wait 1"));
+
+        //another device on this server registers Bob while this game runs
+        JsonNode tables = JsonNode.Parse(File.ReadAllText(ServerFile));
+        tables["players"]["BobsKey"] = new JsonObject { ["name"] = "Bob" };
+        File.WriteAllText(ServerFile, tables.ToJsonString());
+        GameFixture.Play("open TestLogin", "type TestLogin.txtInput Bob", "click TestLogin.OnClickRegist");
+        Assert.Equal("Bob", Config.username);
+        Register("Carol");
+        Assert.Contains("BobsKey", File.ReadAllText(ServerFile));
     }
 
     [Fact]
@@ -79,6 +89,53 @@ public class ServerTests
         Player.Wait(60);
         GameFixture.Play("click BattleEnd.OnClickOk", "click MenuView.OnClickMapView", "click PkView.OnClickFreePk");
         Assert.Equal(301, Singleton<AdventureModel>.Instance.CurrentSceneId);
+    }
+
+    static string ServerFile { get { return Path.Combine(Server.folder, "server.json"); } }
+
+    //the server's row for this player, as the server holds it today
+    static void SetStars(int level, int num)
+    {
+        JsonNode tables = JsonNode.Parse(File.ReadAllText(ServerFile));
+        tables["players"][Config.serverKey]["level"] = level;
+        tables["players"][Config.serverKey]["num"] = num;
+        tables["day"] = ServerTime.Today();
+        File.WriteAllText(ServerFile, tables.ToJsonString());
+    }
+
+    static int Fight(string button)
+    {
+        GameFixture.Play("click MenuView.OnClickMapView", "type PkView.txtInputFree Bob", "click PkView." + button);
+        Player.Wait(60);
+        GameFixture.Play("click BattleEnd.OnClickOk");
+        return (int)JsonNode.Parse(File.ReadAllText(ServerFile))["players"][Config.serverKey]["level"];
+    }
+
+    [Fact]
+    public void PkRewardIsPaidOnceInItsTimeAndOnlyAMatchMovesTheStarsUnderTheDaysCapFromPlatinum()
+    {
+        string server = GameFixture.NewFolder();
+        GameFixture.NewGame(null, server);
+        Register("Bob");
+        Singleton<OpenModel>.Instance.pkIsOpen = true;
+        GameFixture.Play("click MenuView.OnClickMapView", "click PkView.OnClickBtn");
+
+        GameFixture.NewGame(null, server);
+        Register("Alice");
+        Singleton<OpenModel>.Instance.pkIsOpen = true;
+        GameFixture.Play("click MenuView.OnClickMapView", "click PkView.OnClickGift", "click Alert.OnClickOk");
+        Assert.Equal(PkModel.PkLvGem(0), Currency.gemstone);
+        Assert.Contains("领奖时间未到", GameFixture.Play("click PkView.OnClickGift", "click Alert.OnClickOk", "wait 1"));
+        Assert.Equal(PkModel.PkLvGem(0), Currency.gemstone);
+
+        HeroVo hero = Singleton<HeroModel>.Instance.GetHero(1001);
+        hero.level = 50;
+        hero.CalcLevelAtt();
+        hero.Calculate();
+        SetStars(40, Singleton<PkModel>.Instance.MaxNum);
+        Assert.Equal(40, Fight("OnClickFreePk"));
+        Assert.Equal(41, Fight("OnClickBtn"));
+        Assert.Equal(41, Fight("OnClickBtn"));
     }
 
     [Fact]

@@ -164,6 +164,12 @@ public class TownTests
         GameFixture.Play("click EnchantItem.OnClick", "click SelectEquipItem#0.OnSelectClick", "click EnchantItem.OnClickStone", "click SelectMaterialItem#0.OnSelectClick",
             "click EnchantItem.OnClickStart");
         Assert.Same(cleared, Singleton<EnchantModel>.Instance.list[0].goods);
+
+        //a save that holds a finished enchantment lights the magic house when loaded
+        GameFixture.Play("wait 5");
+        Singleton<SaveDataModel>.Instance.SaveGame();
+        GameFixture.Boot(Application.persistentDataPath, Server.folder);
+        Assert.Contains("magicPoint", GameFixture.Play("click LoginView.OnClickLoad", "show HomeMapView"));
     }
 
     [Fact]
