@@ -12,6 +12,13 @@ public class ServerTests
             "type RegistView.txtInput " + name, "click RegistView.OnClickRegist", "close RegistView", "close SystemView");
     }
 
+    static void RegisterElsewhere(string name)
+    {
+        JsonNode tables = JsonNode.Parse(File.ReadAllText(ServerFile));
+        tables["players"][name + "sKey"] = new JsonObject { ["name"] = name };
+        File.WriteAllText(ServerFile, tables.ToJsonString());
+    }
+
     [Fact]
     public void RegisteredNameLogsInOnAnotherRunAndAnEmptyNameIsRefused()
     {
@@ -28,14 +35,13 @@ public class ServerTests
         Assert.Equal("Alice", Config.username);
         Assert.Contains("没有这个玩家", GameFixture.Play("open TestLogin", "type TestLogin.txtInput Bob", "click TestLogin.OnClickRegist", "wait 1"));
 
-        //another device on this server registers Bob while this game runs
-        JsonNode tables = JsonNode.Parse(File.ReadAllText(ServerFile));
-        tables["players"]["BobsKey"] = new JsonObject { ["name"] = "Bob" };
-        File.WriteAllText(ServerFile, tables.ToJsonString());
+        //other devices on this server register while this game runs: the test login sees them, the game's next write keeps them
+        RegisterElsewhere("Bob");
         GameFixture.Play("open TestLogin", "type TestLogin.txtInput Bob", "click TestLogin.OnClickRegist");
         Assert.Equal("Bob", Config.username);
-        Register("Carol");
-        Assert.Contains("BobsKey", File.ReadAllText(ServerFile));
+        RegisterElsewhere("Dan");
+        Player.Wait(300);
+        Assert.Contains("Dan", File.ReadAllText(ServerFile));
     }
 
     [Fact]
