@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -124,6 +125,15 @@ public static class GameFixture
         }
         output.Add(popped.ToString());
         return string.Join("\n", output);
+    }
+
+    /// <summary>Changes the server's file as another device or an operator does while the game runs.</summary>
+    public static void EditServer(Action<JsonNode> change)
+    {
+        string file = Path.Combine(Server.folder, "server.json");
+        JsonNode tables = JsonNode.Parse(File.ReadAllText(file));
+        change(tables);
+        File.WriteAllText(file, tables.ToJsonString());
     }
 
     public static void NewGame(string data = null, string server = null)

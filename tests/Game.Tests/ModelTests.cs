@@ -1,5 +1,3 @@
-using System.IO;
-using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -34,10 +32,7 @@ public class ModelTests
         VipModel vip = Singleton<VipModel>.Instance;
         Assert.Contains("V点不足", GameFixture.Play("click StoryHelps.OnClickSkip", "click TopMemu.OpenInfoView", "click CurrencyView.OnClickVd", "click VdGiftView.OnClickGift 1", "show Alert"));
         Assert.Equal(0, vip.adp);
-        string file = Path.Combine(Server.folder, "server.json");
-        var tables = JsonNode.Parse(File.ReadAllText(file));
-        tables["vipPoints"][Config.pKey] = 10;
-        File.WriteAllText(file, tables.ToJsonString());
+        GameFixture.EditServer(tables => tables["vipPoints"][Config.pKey] = 10);
         GameFixture.Play("click Alert.OnClickOk", "click CurrencyView.OnClickVd", "click VdGiftView.OnClickGift 1");
         Assert.Equal(0, vip.vd);
         Assert.Equal(VipModel.GIFT_ADP[0], vip.adp);

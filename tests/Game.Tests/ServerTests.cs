@@ -14,9 +14,7 @@ public class ServerTests
 
     static void RegisterElsewhere(string name)
     {
-        JsonNode tables = JsonNode.Parse(File.ReadAllText(ServerFile));
-        tables["players"][name + "sKey"] = new JsonObject { ["name"] = name };
-        File.WriteAllText(ServerFile, tables.ToJsonString());
+        GameFixture.EditServer(tables => tables["players"][name + "sKey"] = new JsonObject { ["name"] = name });
     }
 
     [Fact]
@@ -70,19 +68,22 @@ public class ServerTests
         Assert.False(File.Exists(Path.Combine(a, "savedata.json")));
     }
 
+    static void NewPkPlayer(string server, string name)
+    {
+        GameFixture.NewGame(null, server);
+        Register(name);
+        Singleton<OpenModel>.Instance.pkIsOpen = true;
+    }
+
     [Fact]
     public void PkMatchFightsAnotherDevicesTeamAndTheRankingListsBoth()
     {
         string server = GameFixture.NewFolder();
-        GameFixture.NewGame(null, server);
-        Register("Bob");
-        Singleton<OpenModel>.Instance.pkIsOpen = true;
+        NewPkPlayer(server, "Bob");
         Singleton<HeroModel>.Instance.GetHero(1001).level = 7;
         Assert.Contains("暂时没有对手", GameFixture.Play("click MenuView.OnClickMapView", "click PkView.OnClickBtn", "wait 1"));
 
-        GameFixture.NewGame(null, server);
-        Register("Alice");
-        Singleton<OpenModel>.Instance.pkIsOpen = true;
+        NewPkPlayer(server, "Alice");
         GameFixture.Play("click MenuView.OnClickMapView", "click PkView.OnClickBtn");
         Assert.Equal(300, Singleton<AdventureModel>.Instance.CurrentSceneId);
         Assert.Equal(7, Singleton<PkModel>.Instance.heroList[0].level);
@@ -102,11 +103,12 @@ public class ServerTests
     //the server's row for this player, as the server holds it today
     static void SetStars(int level, int num)
     {
-        JsonNode tables = JsonNode.Parse(File.ReadAllText(ServerFile));
-        tables["players"][Config.serverKey]["level"] = level;
-        tables["players"][Config.serverKey]["num"] = num;
-        tables["day"] = ServerTime.Today();
-        File.WriteAllText(ServerFile, tables.ToJsonString());
+        GameFixture.EditServer(tables =>
+        {
+            tables["players"][Config.serverKey]["level"] = level;
+            tables["players"][Config.serverKey]["num"] = num;
+            tables["day"] = ServerTime.Today();
+        });
     }
 
     static int Fight(string button)
@@ -121,14 +123,10 @@ public class ServerTests
     public void PkRewardIsPaidOnceInItsTimeAndOnlyAMatchMovesTheStarsUnderTheDaysCapFromPlatinum()
     {
         string server = GameFixture.NewFolder();
-        GameFixture.NewGame(null, server);
-        Register("Bob");
-        Singleton<OpenModel>.Instance.pkIsOpen = true;
+        NewPkPlayer(server, "Bob");
         GameFixture.Play("click MenuView.OnClickMapView", "click PkView.OnClickBtn");
 
-        GameFixture.NewGame(null, server);
-        Register("Alice");
-        Singleton<OpenModel>.Instance.pkIsOpen = true;
+        NewPkPlayer(server, "Alice");
         GameFixture.Play("click MenuView.OnClickMapView", "click PkView.OnClickGift", "click Alert.OnClickOk");
         Assert.Equal(PkModel.PkLvGem(0), Currency.gemstone);
         Assert.Contains("领奖时间未到", GameFixture.Play("click PkView.OnClickGift", "click Alert.OnClickOk", "wait 1"));
