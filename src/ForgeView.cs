@@ -74,6 +74,7 @@ public class ForgeView : MonoBehaviour {
 				timeText.text = TimerModel.TimeShow(s) ?? "";
 				return;
 			}
+			timeText.text = "";
 		} else {
 			timeText.text = "";
 		}
@@ -184,7 +185,7 @@ public class ForgeView : MonoBehaviour {
 				var item = cellList.GetItem(parent);
 				item.SetData(data);
 				item.Event_OnClick += SelectEquip;
-				item.CheckLock(building.lev);
+				item.CheckLock(model.BuildingLv(viewType));
 				weapeonBag.SetActive(true);
 			}
 		} else if (viewType == BUILDING_TYPE.armor) {
@@ -208,7 +209,7 @@ public class ForgeView : MonoBehaviour {
 				var item = cellList.GetItem(parent);
 				item.SetData(data);
 				item.Event_OnClick += SelectEquip;
-				item.CheckLock(building.lev);
+				item.CheckLock(model.BuildingLv(viewType));
 				armorBag.SetActive(true);
 			}
 		} else if (viewType == BUILDING_TYPE.jewelry) {
@@ -225,7 +226,7 @@ public class ForgeView : MonoBehaviour {
 				var item = cellList.GetItem(parent);
 				item.SetData(data);
 				item.Event_OnClick += SelectEquip;
-				item.CheckLock(building.lev);
+				item.CheckLock(model.BuildingLv(viewType));
 				jewelryBag.SetActive(true);
 			}
 		} else if (viewType == BUILDING_TYPE.material) {
@@ -252,7 +253,7 @@ public class ForgeView : MonoBehaviour {
 				var item = cellList.GetItem(parent);
 				item.SetData(data);
 				item.Event_OnClick += SelectMaterial;
-				item.CheckLock(building.lev);
+				item.CheckLock(model.BuildingLv(viewType));
 				materialBag.SetActive(true);
 			}
 		}

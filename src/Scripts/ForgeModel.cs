@@ -212,7 +212,9 @@ public class ForgeModel : Singleton<ForgeModel> {
 
         if (forgeGvo != null) {
             data.forgeEquip = forgeGvo;
+            data.forgeMaterial = null;
         } else if (forgeMvo != null) {
+            data.forgeEquip = null;
             data.forgeMaterial = forgeMvo;
         } else {
             return false;

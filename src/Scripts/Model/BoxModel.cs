@@ -51,7 +51,7 @@ public class BoxModel : Singleton<BoxModel> {
 		int rt = 0;
 		foreach(BoxBasic b in list){
 			rt += b.pro;
-			if(value <= rt) {
+			if(value < rt) {
 				if(b.prc > 0) prcNum += 1;
 				return new MaterialVo(b.mid,b.num);
 			}
@@ -67,7 +67,6 @@ public class BoxModel : Singleton<BoxModel> {
 		Currency.DecGemstone(5);
 		MaterialVo m = PrizeGoods();
 		BagModel.Instance.materialBag.AddMaterial(m.id,m.num);
-		PlayerModel.cost_gem += 5;
 		PlayerModel.box_num ++;
 		box_count ++;
 		TaskModel.Instance.Counter(TASK_COND_TYPE.box,1,1);
@@ -82,7 +81,6 @@ public class BoxModel : Singleton<BoxModel> {
 			}
 			box_count += 5;
 			Currency.DecGemstone(BOX10_PRICE);
-			PlayerModel.cost_gem += BOX10_PRICE;
 		}else{
 			box10_cd = now+BOX10_CD;
 			Dispatch(event_free);

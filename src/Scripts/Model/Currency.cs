@@ -31,6 +31,7 @@ public class Currency{
 		_prestige = BASE_NUM;
 		_pkscore = BASE_NUM;
 		_ticket = BASE_NUM;
+		_exp = BASE_NUM;
 	}
 	public const int MAX_EXP = 500000000;
 	public static int gold{get{

@@ -66,10 +66,6 @@ public class GiftModel : Singleton<GiftModel> {
 	}
 	public string GotGift(GiftVo vo){
 		if(vo != null && Check(vo.id)==false){
-			Currency.AddGemstone(10);
-			BagModel.Instance.materialBag.AddMaterial(201101, 10);
-			BagModel.Instance.materialBag.AddMaterial(201301, 10);
-			BagModel.Instance.materialBag.AddMaterial(201501, 10);
 			string msg = "领取礼包";
 			if(vo.gold>0){
 				Currency.AddGold(vo.gold);

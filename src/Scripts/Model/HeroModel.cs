@@ -35,7 +35,7 @@ public class HeroModel : Singleton<HeroModel> {
         foreach(HeroVo hvo in list) {
             // 把上阵的英雄 通知出去
             if(hvo.teamNum > 0) {
-                Event_HeroJoinTeam(hvo); 
+                Event_HeroJoinTeam?.Invoke(hvo); 
             }
         }
         Dispatch(Event_DataChange);

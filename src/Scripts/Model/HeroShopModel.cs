@@ -57,7 +57,7 @@ public class HeroShopModel : Singleton<HeroShopModel> {
         // 一段时间后消失的英雄
         for (int i = list.Count - 1; i >= 0; i--) {
             if (list[i].staytime < now) {
-                list.Remove(list[i]);
+                RemoveData(list[i]);
             }
         }
 

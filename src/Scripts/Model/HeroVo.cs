@@ -190,7 +190,7 @@ public class HeroVo : BasicAtt {
                 BadgeVo bvo = badge_list[i];
                 if(bvo != null) {
                     badge_list[i] = BadgeModel.Instance.GetData(bvo.id);
-                    badgeAtt.AddValue(bvo);
+                    badgeAtt.AddValue(badge_list[i]);
                 }
             }
         }

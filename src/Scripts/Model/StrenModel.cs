@@ -79,7 +79,7 @@ public class StrenModel : Singleton<StrenModel>
     {
         if(transVo.state == 2)
         {
-            if(Singleton<BagModel>.Instance.IsFull)
+            if(Singleton<BagModel>.Instance.list.Count + 1 >= Singleton<BagModel>.Instance.cellNum)
             {
                 BagModel.FullAlertTip();
                 return false;

@@ -343,6 +343,7 @@ public class GoodsVo : BasicAtt
         copy.gem3 = vo.gem3;
         copy.enchatList = vo.enchatList;
         copy.esk = vo.esk;
+        copy.dragonSoul = vo.dragonSoul;
         copy.Calculate();
         return copy;
     }

@@ -122,7 +122,7 @@ public class GameView : MonoBehaviour
     {
         MessageModel.Update(Time.deltaTime);
         FpsUpdate();
-        UpdatePlayer(Time.fixedDeltaTime);
+        UpdatePlayer(Time.deltaTime);
     }
 
     void ScendTime()

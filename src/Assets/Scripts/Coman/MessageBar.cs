@@ -10,6 +10,11 @@ public class SystemMessage : MonoBehaviour
         MessageModel.Event_SystemMessage += AddMessage;
     }
 
+    void OnDestroy()
+    {
+        MessageModel.Event_SystemMessage -= AddMessage;
+    }
+
     void AddMessage(string msg)
     {
         GameObject go = Singleton<ResourceManager>.Instance.Load(ResourceType.Message, "SystemMessageItem", gameObject);

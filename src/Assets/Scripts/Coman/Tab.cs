@@ -11,7 +11,7 @@ public class Tab : MonoBehaviour
     void Awake()
     {
         selectPic = gameObject.transform.Find("Select").gameObject;
-        selectPic.SetActive(initState);
+        Select(initState);
     }
 
     public int index

@@ -81,14 +81,14 @@ public class CurrencyView : MonoBehaviour {
 
     void UpdateView()
     {
-        coinTxt.text = "金币 "+ Currency.gold.ToString("###,###");
-        prestigeTxt.text = "声望 " + Currency.prestige.ToString("###,###");
-        piecesTxt.text = "神器水晶 " + Currency.pieces.ToString("###,###");
-        gemstoneTxt.text = "钻石 " + Currency.gemstone.ToString("###,###");
-        ticketTxt.text = "兑换券 " + Currency.ticket.ToString("###,###");
+        coinTxt.text = "金币 "+ Currency.gold.ToString("#,##0");
+        prestigeTxt.text = "声望 " + Currency.prestige.ToString("#,##0");
+        piecesTxt.text = "神器水晶 " + Currency.pieces.ToString("#,##0");
+        gemstoneTxt.text = "钻石 " + Currency.gemstone.ToString("#,##0");
+        ticketTxt.text = "兑换券 " + Currency.ticket.ToString("#,##0");
 
-        vdTxt.text = "V点 " + Singleton<VipModel>.Instance.vd.ToString("###,###");
-        adpTxt.text = "广告点 " + Singleton<VipModel>.Instance.adp.ToString("###,###");
+        vdTxt.text = "V点 " + Singleton<VipModel>.Instance.vd.ToString("#,##0");
+        adpTxt.text = "广告点 " + Singleton<VipModel>.Instance.adp.ToString("#,##0");
 
         if (Singleton<VipModel>.Instance.on)
         {

@@ -28,7 +28,7 @@ public class CrysBossModel : Singleton<CrysBossModel>
     //载入挑战场景
     public void StartChallenge()
     {
-        if (crysLevel >= CrysBossModel.MAX_LEVEL)
+        if (crysLevel > CrysBossModel.MAX_LEVEL)
         {
             Alert.Instance.Show("水晶BOSS已经全部被击杀！明天再来挑战吧。", "确定", null);
             return;

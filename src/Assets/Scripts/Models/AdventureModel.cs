@@ -130,7 +130,7 @@ public class AdventureModel : Singleton<AdventureModel> {
             for (int i = 0; i < dropList.Length; i++) { allProb += dropList[i].prob; }
             int rp = Random.Range(0, allProb);
             for (int i = 0; i < dropList.Length; i++) {
-                if (dropList[i].prob >= rp) { return dropList[i]; }
+                if (dropList[i].prob > rp) { return dropList[i]; }
                 rp -= dropList[i].prob;
             }
         }

@@ -141,6 +141,7 @@ public class AdvertModel : Singleton<AdvertModel> {
                 PlayerModel.adv_num++;//分析
                 currentVo.playTimes++;
                 currentVo.nextTime = TimerModel.NowTime() + WAIT_TIME;
+                Singleton<TaskModel>.Instance.DailyTaskCond(TASK_COND_TYPE.adv);
                 switch (currentVo.type) {
                     case AdvertType.gemstone:
                         Currency.AddGemstone(10); MessageModel.Show("获得10钻石"); break;
@@ -181,7 +182,6 @@ public class AdvertModel : Singleton<AdvertModel> {
         currentVo = null;
         isPlaying = false;
         LoadAdvert();
-        Singleton<TaskModel>.Instance.DailyTaskCond(TASK_COND_TYPE.adv);
     }
     public static string AdvName(AdvertType type) {
         switch (type) {
@@ -238,6 +238,7 @@ public class AdvertModel : Singleton<AdvertModel> {
     }
     public void LoadFalse() {
         isLoadAndPlay = false;
+        AdLoadAndPlay.Ist.SetActive(false);
     }
 }
 

@@ -25,6 +25,8 @@ public class StrenTrans : MonoBehaviour
     private void OnEnable()
     {
         vo = Singleton<StrenModel>.Instance.transVo;
+        Singleton<StrenModel>.Instance.Event_TransChange -= UpdateView;
+        Singleton<BagModel>.Instance.Event_EquipChange -= EquipChange;
         Singleton<StrenModel>.Instance.Event_TransChange += UpdateView;
         Singleton<BagModel>.Instance.Event_EquipChange += EquipChange;
         UpdateView();
@@ -62,8 +64,8 @@ public class StrenTrans : MonoBehaviour
             btn1.SetActive(true);
             Show1.SetData(vo.fromVo);
             Show2.SetData(vo.toVo);
-            if (vo.fromVo != null) nameTxt1.text = vo.fromVo.basicData.name;
-            if (vo.toVo != null) nameTxt2.text = vo.toVo.basicData.name;
+            nameTxt1.text = vo.fromVo != null ? vo.fromVo.basicData.name : "";
+            nameTxt2.text = vo.toVo != null ? vo.toVo.basicData.name : "";
             if (vo.fromVo == null || vo.toVo == null)
             {
                 timeTxt.text = "可以将装备的强化等级转移到同类型的装备上";

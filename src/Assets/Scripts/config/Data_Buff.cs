@@ -46,7 +46,7 @@ public class Data_Buff : Singleton<Data_Buff> {
 		data [index++] = vo;
 		vo = new BuffVo () { id = 3106, name = "反射护盾(初级)", describe = "受到攻击时反射50%伤害给敌人，持续3回合。", icon = 3306, buffType = BUFF_TYPE.positive, turns = 3, p_reflex = 0.5f, m_reflex = 0.5f };
 		data [index++] = vo;
-		vo = new BuffVo () { id = 3109, name = "攻击强化(初级)", describe = "物理攻击提高30%，魔法攻击提高30%，持续2回合。", icon = 3309, buffType = BUFF_TYPE.positive, turns = 2, po_pdef = 0.3f, po_patk = 0.3f };
+		vo = new BuffVo () { id = 3109, name = "攻击强化(初级)", describe = "物理攻击提高30%，魔法攻击提高30%，持续2回合。", icon = 3309, buffType = BUFF_TYPE.positive, turns = 2, po_matk = 0.3f, po_patk = 0.3f };
 		data [index++] = vo;
 		vo = new BuffVo () { id = 3110, name = "狂暴(初级)", describe = "暴击概率提高10%，闪避概率提高10%，持续2回合。", icon = 3310, buffType = BUFF_TYPE.positive, turns = 2, dodge = 0.1f, crit_hit = 0.1f };
 		data [index++] = vo;
@@ -58,7 +58,7 @@ public class Data_Buff : Singleton<Data_Buff> {
 		data [index++] = vo;
 		vo = new BuffVo () { id = 3206, name = "反射护盾(中级)", describe = "受到攻击时反射75%伤害给敌人，持续3回合。", icon = 3306, buffType = BUFF_TYPE.positive, turns = 3, p_reflex = 0.75f, m_reflex = 0.75f };
 		data [index++] = vo;
-		vo = new BuffVo () { id = 3209, name = "攻击强化(中级)", describe = "物理攻击提高45%，魔法攻击提高45%，持续2回合。", icon = 3309, buffType = BUFF_TYPE.positive, turns = 2, po_pdef = 0.45f, po_patk = 0.45f };
+		vo = new BuffVo () { id = 3209, name = "攻击强化(中级)", describe = "物理攻击提高45%，魔法攻击提高45%，持续2回合。", icon = 3309, buffType = BUFF_TYPE.positive, turns = 2, po_matk = 0.45f, po_patk = 0.45f };
 		data [index++] = vo;
 		vo = new BuffVo () { id = 3210, name = "狂暴(中级)", describe = "暴击概率提高15%，闪避概率提高15%，持续2回合。", icon = 3310, buffType = BUFF_TYPE.positive, turns = 2, dodge = 0.15f, crit_hit = 0.15f };
 		data [index++] = vo;
@@ -80,9 +80,9 @@ public class Data_Buff : Singleton<Data_Buff> {
 		data [index++] = vo;
 		vo = new BuffVo () { id = 3307, name = "物理免疫(高级)", describe = "免疫物理伤害，魔法防御降低50%，持续3回合。", icon = 3307, buffType = BUFF_TYPE.positive, turns = 3, shield_pdef = 1f, po_mdef = -0.5f };
 		data [index++] = vo;
-		vo = new BuffVo () { id = 3308, name = "魔法免疫(高级)", describe = "免疫魔法伤害，物理防御降低50%，持续3回合。", icon = 3308, buffType = BUFF_TYPE.positive, turns = 3, shield_mdef = 1f, po_matk = -0.5f };
+		vo = new BuffVo () { id = 3308, name = "魔法免疫(高级)", describe = "免疫魔法伤害，物理防御降低50%，持续3回合。", icon = 3308, buffType = BUFF_TYPE.positive, turns = 3, shield_mdef = 1f, po_pdef = -0.5f };
 		data [index++] = vo;
-		vo = new BuffVo () { id = 3309, name = "攻击强化(高级)", describe = "物理攻击提高60%，魔法攻击提高60%，持续2回合。", icon = 3309, buffType = BUFF_TYPE.positive, turns = 2, po_pdef = 0.6f, po_patk = 0.6f };
+		vo = new BuffVo () { id = 3309, name = "攻击强化(高级)", describe = "物理攻击提高60%，魔法攻击提高60%，持续2回合。", icon = 3309, buffType = BUFF_TYPE.positive, turns = 2, po_matk = 0.6f, po_patk = 0.6f };
 		data [index++] = vo;
 		vo = new BuffVo () { id = 3310, name = "狂暴(高级)", describe = "暴击概率提高20%，闪避概率提高20%，持续2回合。", icon = 3310, buffType = BUFF_TYPE.positive, turns = 2, dodge = 0.2f, crit_hit = 0.2f };
 		data [index++] = vo;

@@ -290,7 +290,7 @@ public class BattleModel : Singleton<BattleModel>
     {
         BuffVo buff = Singleton<Data_Buff>.Instance.Get(buffid);
         if (buff == null) return 0;
-        if (buff.buffType == BUFF_TYPE.negative && target.im_silent + target.im_frozen + target.im_palsy + target.im_confusion + target.im_sleep + target.im_weak + target.im_seal + target.im_curse + target.im_poison + target.im_blind + target.im_cripple > 0) return 0;
+        if (buff.buffType == BUFF_TYPE.negative && target.im_silent * buff.silent + target.im_frozen * buff.frozen + target.im_palsy * buff.palsy + target.im_confusion * buff.confusion + target.im_sleep * buff.sleep + target.im_weak * buff.weak + target.im_seal * buff.seal + target.im_curse * buff.curse + target.im_poison * buff.poison + target.im_blind * buff.blind + target.im_cripple * buff.cripple > 0) return 0;
         target.buffs.AddBuff(buffid);
         return buff.icon;
     }

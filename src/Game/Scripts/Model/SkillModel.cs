@@ -78,7 +78,7 @@ public class SkillModel:Singleton<SkillModel>
                 }
                 else if (p_ids.Count > 0)
                 {
-                    int rid = Random.Range(0, p_ids.Count - 1);
+                    int rid = Random.Range(0, p_ids.Count);
 
                     p_nextId = p_ids[rid];
                 }
@@ -123,7 +123,7 @@ public class SkillModel:Singleton<SkillModel>
                 }
                 else if (m_ids.Count > 0)
                 {
-                    int rid = Random.Range(0, m_ids.Count - 1);
+                    int rid = Random.Range(0, m_ids.Count);
 
                     m_nextId = m_ids[rid];
                 }
@@ -167,7 +167,7 @@ public class SkillModel:Singleton<SkillModel>
                 }
                 else if (a_ids.Count > 0)
                 {
-                    int rid = Random.Range(0, a_ids.Count - 1);
+                    int rid = Random.Range(0, a_ids.Count);
 
                     a_nextId = a_ids[rid];
                 }

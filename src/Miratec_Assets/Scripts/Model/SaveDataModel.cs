@@ -166,6 +166,7 @@ public class SaveDataModel : Singleton<SaveDataModel>
     }
     public bool ReadTeam(string txt)
     {
+        int ver = 0;
         if (txt == null || txt.Length == 0) {
             return false;
         }
@@ -962,7 +963,7 @@ public class SaveDataModel : Singleton<SaveDataModel>
         vo.state = (HEROSHOP_CELLTYPE)(int)js["state"];
         vo.price = (int)js["price"];
         vo.staytime = (int)js["staytime"];
-        var basic_id = (int)js["basic_id"];
+        var basic_id = js.Keys.Contains("basic_id") ? (int)js["basic_id"] : 0;
         var heroShopBasic = Singleton<Data_HeroShop>.Instance.Get(basic_id);
         vo.basic = heroShopBasic;
         if (heroShopBasic != null)

@@ -205,6 +205,7 @@ public class EquipTips : MonoBehaviour {
 		if(vo.dragonSoul > 0 && isOperate){
 			dragon.gameObject.SetActive(true);
 			dragon.SetData(vo.basicData.level,vo.basicData.type,vo.dragonSoul,isOperate);
+			dragon.Event_OnClickOut -= OnOutSetDragon;
 			dragon.Event_OnClickOut += OnOutSetDragon;
 			dragonBtn.SetActive(false);
 		}else{

@@ -101,6 +101,7 @@ public class TranView : MonoBehaviour {
 			SaveDataModel.DeleteFile("savedata.json");
 			LoginView.gamefile = null;
 			Close();
+			return;
 		}
 		if(res == 2){
 			SetKey(0);

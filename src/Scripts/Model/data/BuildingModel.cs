@@ -33,7 +33,11 @@ public class BuildingVo
     public void UpLevel(int addLv = 1)
     {
         this.lev += addLv;
-        this.name = nextLvData.name;
+        BuildingBasic data = Singleton<Data_Building>.Instance.Get(type, lev);
+        if (data != null)
+        {
+            this.name = data.name;
+        }
 
         this.nextLvData = Singleton<Data_Building>.Instance.Get(type, lev + 1);
     }

@@ -189,7 +189,7 @@ public class BadgeBoxModel : Singleton<BadgeBoxModel> {
 		for (int i = 0; i < num; i++) {
 			BoxPrize (boxid);
 		}
-		DecBoxKey (boxid, num, sale);		
+		DecBoxKey (boxid, num);		
 		Dispatch (Event_DataChange);
 		Singleton<SaveDataModel>.Instance.SaveNow ();
 	}

@@ -138,6 +138,7 @@ public class BagModel : Singleton<BagModel> {
 		for (int i = 0; i < list.Count; i++) {
 			if (list [i].basicData.basic_id == basic_id && list [i].locked == 0) {
 				list.Remove (list [i]);
+				Dispatch (Event_DataChange);
 				return;
 			}
 		}

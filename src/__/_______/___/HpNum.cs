@@ -11,12 +11,12 @@ public class HpNum : MonoBehaviour
     {
         List<int> numList = new List<int>();
         int len = 0;
-        while (Num > 0)
+        do
         {
             numList.Add(Num % 10);
             Num = Num / 10;
             len++;
-        }
+        } while (Num > 0);
 
         float x;
         float y = 0;

@@ -50,10 +50,7 @@ public class MapItem : MonoBehaviour, ICellList
                 return;
             }
         }
-        else
-        {
-            txt.text = sceneName;
-        }
+        txt.text = sceneName;
     }
 
     private void OnEnable()
@@ -199,9 +196,8 @@ public class MapItem : MonoBehaviour, ICellList
                             grid.SetData(new MaterialVo(vo.basic.drops[j], 1));
                             grid.SetActive(true);
                         }
-
-                        fastBtn.gameObject.SetActive(false);
                     }
+                    fastBtn.gameObject.SetActive(false);
                 }
             }
             else

@@ -193,7 +193,7 @@ public class BadgeViewItem : MonoBehaviour, ICellList
 		else
 		{
 			selectBtn.gameObject.SetActive(false);
-			btn.gameObject.SetActive(true);
+			btn.gameObject.SetActive(vo != null && vo.next != null);
 			costBg.gameObject.SetActive(true);
 		}
     }

@@ -15,6 +15,12 @@ public class SimpleTask : MonoBehaviour
         model.Event_TaskChange += UpdateTaskVo;
     }
 
+    void OnDestroy()
+    {
+        model.Event_DataChange -= UpdateTaskList;
+        model.Event_TaskChange -= UpdateTaskVo;
+    }
+
     public void OnClickPic()
     {
         if (content.activeInHierarchy)
@@ -43,7 +49,7 @@ public class SimpleTask : MonoBehaviour
 
     void UpdateTaskVo(TaskVo vo)
     {
-        if (tVo.basic.id == vo.basic.id)
+        if (tVo != null && tVo.basic.id == vo.basic.id)
         {
             TaskCondition condData = vo.condList[0];
             msg.text = vo.basic.describe + Singleton<Data_Monster>.Instance.GetName(condData.basic.condid) + " <color='#FFFF00'>(" + condData.killnum + "/" + condData.basic.condnum + ")</color>";

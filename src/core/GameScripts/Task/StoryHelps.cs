@@ -30,6 +30,13 @@ public class StoryHelps : MonoBehaviour
         gameObject.SetActive(false);
     }
 
+    void OnDestroy()
+    {
+        model.Event_NextStep -= Onclick;
+        model.Event_LockGuide -= LockGuide;
+        model.Event_InitComplete -= StartGuide;
+    }
+
     void StartGuide()
     {
         gameObject.SetActive(true);
@@ -159,6 +166,7 @@ public class StoryHelps : MonoBehaviour
             else
             {
                 ShowHand();
+                isCanClick = vo.time <= 0;
             }
             
             panelTxt.SetActive(false);

@@ -95,7 +95,7 @@ public class RoleView : MonoBehaviour
         headList.Event_DataSelect += ShowHero;
         
 
-        ShowHero(currentVo);
+        if (currentVo != null) ShowHero(currentVo);
 
         GuideHelps(1);
     }
@@ -215,6 +215,10 @@ public class RoleView : MonoBehaviour
                         SkillVo data = Singleton<Data_Skill>.Instance.Get(id);
                         cell.SetData(data);
                     }
+                }
+                else
+                {
+                    cell.SetData(null);
                 }
             }
             else

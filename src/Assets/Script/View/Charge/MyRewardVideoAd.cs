@@ -115,7 +115,10 @@ public class MyRewardVideoAd : Singleton<MyRewardVideoAd>
         {
             error.GetErrorCode();
             error.GetErrorMsg();
+            bool shown = _isLoaded;
             _isLoaded = false;
+            if (shown) Singleton<AdvertModel>.Instance.PlayEnd(false);
+            else Singleton<AdvertModel>.Instance.LoadFalse();
         }
     }
 

@@ -124,6 +124,7 @@ public class EquipCell : MonoBehaviour
             {
                 strenTxt.text = "+" + vo.stren;
                 strenContainer.SetActive(true);
+                levelNum.text = "";
             }
             else
             {

@@ -79,7 +79,7 @@ public class HeadList : MonoBehaviour
                 cell.SetData(data);
             }
         }
-        for (int i = 0; i < 3; i++)
+        for (int i = 2; i >= 0; i--)
         {
             if (tmplist[i] != null)
             {

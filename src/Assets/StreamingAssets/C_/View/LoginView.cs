@@ -44,7 +44,7 @@ public class LoginView : MonoBehaviour
 		}else{
 			loadTime +=Time.deltaTime;
 		}
-		loadingTxt.text = "加载中...." +(loadTime *100 /MAX_TIME).ToString("f0")+ "%";
+		if(!show) loadingTxt.text = "加载中...." +(loadTime *100 /MAX_TIME).ToString("f0")+ "%";
 		if(!show && loadTime >= MAX_TIME){
 			show = true;
 			OnLogin();

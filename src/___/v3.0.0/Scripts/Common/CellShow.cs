@@ -229,8 +229,7 @@ public class CellShow : MonoBehaviour, ICellList
 			isHide = value;
 			if (value)
 			{
-				vo = null;
-				mvo = null;
+				ClearShow();
 			}
 			gameObject.SetActive(!isHide);
 		}

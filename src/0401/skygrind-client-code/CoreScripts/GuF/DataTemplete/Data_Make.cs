@@ -476,27 +476,27 @@ public class Data_Make : Singleton<Data_Make>
         } ;
         data[_i] = _vo;
         _i++;
-        _vo= new ForgeEquipVo{id = 102209, lev = 9999, time=6000, type = GOODS_TYPE.head, subtype = GOODS_SUB_TYPE.helmet,stuffList = new StuffVo[] {new StuffVo(201504, 50), new StuffVo(201404, 50), new StuffVo(201701, 20) },
+        _vo= new ForgeEquipVo{id = 102209, lev = 9999, time=6000, type = GOODS_TYPE.head, subtype = GOODS_SUB_TYPE.helmet,stuffList = new StuffVo[] {new StuffVo(201304, 50), new StuffVo(201404, 50), new StuffVo(201701, 20) },
             rlist = new int[] { 102209,102210,102211,102212}
         } ;
         data[_i] = _vo;
         _i++;
-        _vo= new ForgeEquipVo{id = 103109, lev = 9999, time=6000, type = GOODS_TYPE.body, subtype = GOODS_SUB_TYPE.robe,stuffList = new StuffVo[] {new StuffVo(201704, 50), new StuffVo(201404, 50), new StuffVo(201701, 20) },
+        _vo= new ForgeEquipVo{id = 103109, lev = 9999, time=6000, type = GOODS_TYPE.body, subtype = GOODS_SUB_TYPE.robe,stuffList = new StuffVo[] {new StuffVo(201304, 50), new StuffVo(201404, 50), new StuffVo(201701, 20) },
             rlist = new int[] { 103109,103110,103111,103112}
         } ;
         data[_i] = _vo;
         _i++;
-        _vo= new ForgeEquipVo{id = 103209, lev = 9999, time=6000, type = GOODS_TYPE.body, subtype = GOODS_SUB_TYPE.loricae,stuffList = new StuffVo[] {new StuffVo(201904, 50), new StuffVo(201404, 50), new StuffVo(201701, 20) },
+        _vo= new ForgeEquipVo{id = 103209, lev = 9999, time=6000, type = GOODS_TYPE.body, subtype = GOODS_SUB_TYPE.loricae,stuffList = new StuffVo[] {new StuffVo(201304, 50), new StuffVo(201404, 50), new StuffVo(201701, 20) },
             rlist = new int[] { 103209,103210,103211,103212}
         } ;
         data[_i] = _vo;
         _i++;
-        _vo= new ForgeEquipVo{id = 104109, lev = 9999, time=6000, type = GOODS_TYPE.leg, subtype = GOODS_SUB_TYPE.shoes,stuffList = new StuffVo[] {new StuffVo(202104, 50), new StuffVo(201404, 50), new StuffVo(201701, 20) },
+        _vo= new ForgeEquipVo{id = 104109, lev = 9999, time=6000, type = GOODS_TYPE.leg, subtype = GOODS_SUB_TYPE.shoes,stuffList = new StuffVo[] {new StuffVo(201304, 50), new StuffVo(201404, 50), new StuffVo(201701, 20) },
             rlist = new int[] { 104109,104110,104111,104112}
         } ;
         data[_i] = _vo;
         _i++;
-        _vo= new ForgeEquipVo{id = 104209, lev = 9999, time=6000, type = GOODS_TYPE.leg, subtype = GOODS_SUB_TYPE.caliga,stuffList = new StuffVo[] {new StuffVo(202304, 50), new StuffVo(201404, 50), new StuffVo(201701, 20) },
+        _vo= new ForgeEquipVo{id = 104209, lev = 9999, time=6000, type = GOODS_TYPE.leg, subtype = GOODS_SUB_TYPE.caliga,stuffList = new StuffVo[] {new StuffVo(201304, 50), new StuffVo(201404, 50), new StuffVo(201701, 20) },
             rlist = new int[] { 104209,104210,104211,104212}
         } ;
         data[_i] = _vo;

@@ -112,7 +112,7 @@ public class TaskViewItem : MonoBehaviour, ICellList {
                         break;
                 }
 
-                if (taskok) {
+                if (item.killnum >= item.basic.condnum) {
                     _cont = _cont + "<color='#00ff00'>" + _mes + "</color>\n";
                 }
                 else {

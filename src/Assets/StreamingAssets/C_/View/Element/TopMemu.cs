@@ -13,6 +13,9 @@ public class TopMemu : MonoBehaviour {
 		gemstoneNum.text ="0";
 		Currency.Event_DataChange += GoldChange;
 	}
+	void OnDestroy(){
+		Currency.Event_DataChange -= GoldChange;
+	}
 	void Update(){
         ping.SetActive(ServerTime.webTime);
 	}

@@ -30,7 +30,7 @@ public class UpLevelView : MonoBehaviour {
 	}
 	void UpdateView(){
 		//总经验
-		expText.text = "经验 " + Currency.exp. ToString("###,###");
+		expText.text = "经验 " + Currency.exp. ToString("#,##0");
 		msgText.text = "";
 		btn.interactable = false;
 		if (vo != null) {
@@ -41,7 +41,7 @@ public class UpLevelView : MonoBehaviour {
 				str += "已经满级";
 			} else {
 				int needxp = vo.exp_lim - vo.exp;
-				str += "升级需要经验 " + needxp.ToString ("###,###");
+				str += "升级需要经验 " + needxp.ToString ("#,##0");
 				if (Currency.exp >= needxp) {
 					btn.interactable = true;
 				}

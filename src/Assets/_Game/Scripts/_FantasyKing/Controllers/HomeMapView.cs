@@ -39,6 +39,15 @@ public class HomeMapView : MonoBehaviour
         Singleton<ForgeModel>.Instance.Event_DataChange += this.InitLock;
     }
 
+    void OnDestroy()
+    {
+        Singleton<ForgeModel>.Instance.Event_DataChange -= this.UpdateForge;
+        Singleton<ForgeModel>.Instance.Event_ForgeListChange -= this.UpdateForge;
+        Singleton<EnchantModel>.Instance.Event_RedPointChange -= this.UpdateMagicRedPoint;
+        Singleton<StrenModel>.Instance.Event_TransChange -= this.UpdateMagicRedPoint;
+        Singleton<ForgeModel>.Instance.Event_DataChange -= this.InitLock;
+    }
+
 
     void InitLock(BUILDING_TYPE type)
     {

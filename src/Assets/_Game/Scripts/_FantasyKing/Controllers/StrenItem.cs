@@ -27,6 +27,7 @@ public class StrenItem : MonoBehaviour
 
     void OnEnable()
     {
+        Singleton<BagModel>.Instance.Event_DataChange -= DataChange;
         Singleton<BagModel>.Instance.Event_DataChange += DataChange;
         UpdateView();
     }

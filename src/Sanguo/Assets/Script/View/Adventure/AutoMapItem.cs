@@ -39,10 +39,7 @@ public class AutoMapItem : MonoBehaviour, ICellList
                 return;
             }
         }
-        else
-        {
-            txt.text = sceneName;
-        }
+        txt.text = sceneName;
     }
 
     protected bool isHide;
