@@ -63,6 +63,26 @@ public class RuleTests
     }
 
     [Fact]
+    public void ArmourRecipesAskForLeatherAndBuffsChangeTheStatsTheirDescriptionsName()
+    {
+        GameFixture.Reset();
+        foreach (ForgeEquipVo recipe in Singleton<Data_Make>.Instance.data)
+        {
+            if (recipe == null || (recipe.type != GOODS_TYPE.head && recipe.type != GOODS_TYPE.body && recipe.type != GOODS_TYPE.leg)) continue;
+            Assert.True(recipe.stuffList[0].id / 100 == 2013, "recipe " + recipe.id);
+        }
+        foreach (int id in new[] { 3109, 3209, 3309 })
+        {
+            BuffVo attack = Singleton<Data_Buff>.Instance.Get(id);
+            Assert.Equal(attack.po_patk, attack.po_matk);
+            Assert.Equal(0, attack.po_pdef);
+        }
+        BuffVo magicImmune = Singleton<Data_Buff>.Instance.Get(3308);
+        Assert.Equal(-0.5f, magicImmune.po_pdef);
+        Assert.Equal(0, magicImmune.po_matk);
+    }
+
+    [Fact]
     public void MainChainOpensAutoThenIdleInEveryAdventureSceneAndTheBigChestAtTheLast()
     {
         GameFixture.NewGame();

@@ -171,6 +171,9 @@ public class HeroTests
         int gold = Currency.gold;
         GameFixture.Play("click Alert.OnClickOk", "click BadgeBoxView.OpenBigBox");
         Assert.Equal(gold - BadgeBoxModel.BIGBOX_PRICE, Currency.gold);
+        gold = Currency.gold;
+        GameFixture.Play("click BadgeBoxOpen.CloseView", "click BadgeBoxView.OpenBigBox10");
+        Assert.Equal(gold - (5 * BadgeBoxModel.BIGBOX_PRICE - 5000), Currency.gold);
     }
 
     [Fact]

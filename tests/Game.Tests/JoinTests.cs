@@ -52,6 +52,7 @@ public class JoinTests
         GameFixture.NewGame();
         Singleton<OpenModel>.Instance.towerIsOpen = true;
         Singleton<TowerBossModel>.Instance.towerLevel = 11;
+        Singleton<CrysBossModel>.Instance.crysLevel = CrysBossModel.MAX_LEVEL;
         GameFixture.Play("click MenuView.OnClickMapView");
         Component crystal = Player.All(typeof(MapItem)).Last(c => c.gameObject.activeInHierarchy);
         Assert.Equal(500, ((MapItem)crystal).GetData().id);

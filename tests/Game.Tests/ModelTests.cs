@@ -12,6 +12,7 @@ public class ModelTests
         int before = Count(bag);
         GameFixture.Play("click MenuView.OnClickBox", "click BoxRewardView.OnClickOpen");
         Assert.Equal(0, Currency.gemstone);
+        Assert.Equal(BoxModel.BOX_PRICE, PlayerModel.cost_gem);
         Assert.True(Count(bag) > before);
         int after = Count(bag);
         GameFixture.Play("click BoxRewardView.OnClickOpen");

@@ -165,6 +165,12 @@ public class ServerTests
         Assert.Equal(10, Currency.gemstone);
         Assert.Contains("没有可以领取的礼包", GameFixture.Play("click SystemView.OnClickGift", "wait 1"));
         Assert.Equal(100, Currency.gold);
+        int steel = Singleton<BagModel>.Instance.materialBag.GetMaterialCount(201101);
+        GameFixture.EditServer(tables => tables["gifts"][Config.pKey] = new JsonArray(new JsonObject { ["id"] = 7, ["gold"] = 50 }));
+        GameFixture.Play("click SystemView.OnClickGift", "click Alert.OnClickOk");
+        Assert.Equal(150, Currency.gold);
+        Assert.Equal(10, Currency.gemstone);
+        Assert.Equal(steel, Singleton<BagModel>.Instance.materialBag.GetMaterialCount(201101));
 
         GameFixture.Play("click SystemView.OnClickRate", "wait 1", "click SystemView.OnClickRate", "wait 1");
         Assert.Equal(500, Currency.prestige);

@@ -22,6 +22,14 @@ public class TownTests
         GameFixture.Play("click ForgeView.OnClickUpLevel", "click BuildingUpLevel.OnClickOk");
         Assert.Equal(2, weapon.lev);
         Assert.Equal(5, Currency.gold);
+
+        //task 104 raises the weapon shop a level, even at its top level
+        while (weapon.nextLvData != null) Singleton<ForgeModel>.Instance.UpLvBuilding(weapon, 1);
+        TaskModel tasks = Singleton<TaskModel>.Instance;
+        tasks.AddTask(104);
+        tasks.Counter(TASK_COND_TYPE.order, 0, 1);
+        tasks.SubmitTask(tasks.list.Find(t => t.basic.id == 104));
+        Assert.Equal("武器铺", weapon.name);
     }
 
     [Fact]
@@ -46,7 +54,11 @@ public class TownTests
         GameFixture.RichGame(201101, 202401);
         GameFixture.ForgeDaggers(2);
         Singleton<OpenModel>.Instance.magicIsOpen = true;
-        GameFixture.Play("click HomeMapView.OnClickOpenMagicView", "click StrenItem.OnClick", "click SelectEquipItem#0.OnSelectClick", "click StrenItem.OnClick");
+        foreach (GoodsVo g in Bag) g.dragonSoul = 120001;
+        GameFixture.Play("click HomeMapView.OnClickOpenMagicView", "click StrenItem.OnClick", "click SelectEquipItem#0.OnSelectClick");
+        Assert.Contains("prevShow <CellShow>\n    color\n    pic\n    num\n    DragonPic", GameFixture.Play("show StrenItem"));
+        foreach (GoodsVo g in Bag) g.dragonSoul = 0;
+        GameFixture.Play("click StrenItem.OnClick");
         GoodsVo from = Bag.Single(g => g.stren > 0), to = Bag.Single(g => g.stren == 0);
         Assert.Equal(1, from.stren);
         Assert.Equal(49, Singleton<BagModel>.Instance.materialBag.GetMaterialCount(202401));
