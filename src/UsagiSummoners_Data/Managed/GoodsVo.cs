@@ -118,15 +118,15 @@ public class GoodsVo : BasicAtt
     {
         string info = "";
         if (basicData.hp_lim > 0)
-            info += space + "生命+" + GetStrenString(basicData.hp_lim * forgeAdd, "    ", false) + "\n";
+            info += space + "生命+" + GetStrenString(basicData.hp_lim * forgeAdd, flat: false) + "\n";
         if (basicData.patk > 0)
-            info += space + "物理攻击+" + GetStrenString(basicData.patk * forgeAdd, "    ", false) + "\n";
+            info += space + "物理攻击+" + GetStrenString(basicData.patk * forgeAdd, flat: false) + "\n";
         if (basicData.matk > 0)
-            info += space + "魔法攻击+" + GetStrenString(basicData.matk * forgeAdd, "    ", false) + "\n";
+            info += space + "魔法攻击+" + GetStrenString(basicData.matk * forgeAdd, flat: false) + "\n";
         if (basicData.pdef > 0)
-            info += space + "物理防御+" + GetStrenString(basicData.pdef * forgeAdd, "    ", false) + "\n";
+            info += space + "物理防御+" + GetStrenString(basicData.pdef * forgeAdd, flat: false) + "\n";
         if (basicData.mdef > 0)
-            info += space + "魔法防御+" + GetStrenString(basicData.mdef * forgeAdd, "    ", false) + "\n";
+            info += space + "魔法防御+" + GetStrenString(basicData.mdef * forgeAdd, flat: false) + "\n";
         if (basicData.strength > 0)
             info += space + "力量+" + GetStrenString(basicData.strength * forgeAdd) + "\n";
         if (basicData.armor > 0)
