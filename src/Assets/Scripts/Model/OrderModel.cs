@@ -195,9 +195,6 @@ public class OrderModel : Singleton<OrderModel>
         evo.prestige = 0;
         
         int count = 0;
-        int numLev1 = Singleton<ForgeModel>.Instance.list1inLev.Count;
-        int numLev2 = Singleton<ForgeModel>.Instance.list2inLev.Count;
-        int numLev3 = Singleton<ForgeModel>.Instance.list3inLev.Count;
 
         int num = Random.Range(2, 4);
 

@@ -12,7 +12,7 @@ public class TowerBossModel : Singleton<TowerBossModel>
     public const int WIN_GEMSTONE = 5;//战斗胜利奖励
     public const float HARD = 1.03f;//BOSS属性整体相乘系数，以后视情况调整
     public const int MAX_LEVEL = 125;
-    public static int max_level = 125;//最高层数
+    public static int max_level = MAX_LEVEL;//最高层数
 
     public TowerBossModel()
     {

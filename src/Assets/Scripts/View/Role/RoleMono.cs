@@ -116,7 +116,7 @@ public class RoleMono : MonoBehaviour
         }
 
         this._hp = NewHp;
-        this.hpBar.SetChange(-1, (float)this._hp / (float)this._maxHp);
+        this.hpBar.SetChange(-1, (float)this._hp / this._maxHp);
 
         if (type != HurtType.Miss)
         {
@@ -138,7 +138,7 @@ public class RoleMono : MonoBehaviour
     void Revive()
     {
         this.SetAction(AnimsAction.Idel);
-        this.hpBar.SetChange(0, (float)this._hp / (float)this._maxHp);
+        this.hpBar.SetChange(0, (float)this._hp / this._maxHp);
     }
 
     /// <summary>
@@ -149,7 +149,7 @@ public class RoleMono : MonoBehaviour
     {
         this._hp = curHp;
         this._maxHp = hp_lim;
-        this.hpBar.SetBar((float)this._hp / (float)this._maxHp);
+        this.hpBar.SetBar((float)this._hp / this._maxHp);
     }
 
     /// <summary>
