@@ -95,10 +95,10 @@ public class HeroVo : BasicAtt {
         resist = Mathf.RoundToInt(resist * (1 + po_resist));
 
         // 属性潜力值
-        patk += (int)Mathf.RoundToInt(strength * strength_potential / 100);     // 增加潜力值
-        pdef += (int)Mathf.RoundToInt(armor * armor_potential / 100);
-        matk += (int)Mathf.RoundToInt(magic * magic_potential / 100);
-        mdef += (int)Mathf.RoundToInt(resist * resist_potential / 100);
+        patk += Mathf.RoundToInt(strength * strength_potential / 100);     // 增加潜力值
+        pdef += Mathf.RoundToInt(armor * armor_potential / 100);
+        matk += Mathf.RoundToInt(magic * magic_potential / 100);
+        mdef += Mathf.RoundToInt(resist * resist_potential / 100);
 
 
         // 百分比加成计算

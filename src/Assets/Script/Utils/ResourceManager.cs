@@ -26,7 +26,7 @@ public class ResourceManager:Singleton<ResourceManager>
 		GameObject tObj = Resources.Load<GameObject>(GetPath (type) + name);
 		GameObject tNewObj = null;
 		if (tObj != null) {
-			tNewObj = GameObject.Instantiate (tObj) as GameObject;
+			tNewObj = GameObject.Instantiate (tObj);
 			tNewObj.transform.SetParent (parant.gameObject.transform);
 			//设置游戏对象的自适应格式
 			SetRectTransformParam (tNewObj);
