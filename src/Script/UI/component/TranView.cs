@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using LitJson;
-using Tinder;
 
 /// <summary>
 /// 资源转移

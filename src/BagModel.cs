@@ -38,7 +38,7 @@ public class BagModel : Singleton<BagModel> {
 	public void AddGoods (GoodsVo vo)
 	{
 		foreach (GoodsVo temp in list) {
-			if ((object)temp == (object)vo) {
+			if (temp == vo) {
 				return;
 			}
 		}

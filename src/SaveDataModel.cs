@@ -1359,7 +1359,7 @@ public class SaveDataModel : Singleton<SaveDataModel>
         {
             Enchant vo = new Enchant();
             vo.type = (Enchant_Type)(int)item["type"];
-            vo.value = (float)(int)item["value"] / 10000f;
+            vo.value = (int)item["value"] / 10000f;
             vo.Calculate();
             list.Add(vo);
         }
@@ -1371,7 +1371,7 @@ public class SaveDataModel : Singleton<SaveDataModel>
         if (js == null) return null;
         return new EskVo() {
             type = (int)js["type"],
-            value = (float)(int)js["value"] / 10000f
+            value = (int)js["value"] / 10000f
         };
     }
 

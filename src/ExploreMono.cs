@@ -70,7 +70,7 @@ public class ExploreMono : MonoBehaviour
             float ttx = map.transform.localPosition.x;
             heroTeam.transform.Translate(-ss);
             map.transform.Translate(ss);
-            if (monPox + ttx <= 360 && monPox + ttx > 0)
+            if (monPox + ttx <= MON_DIS && monPox + ttx > 0)
             {
                 state = EXPLORE_STATE.warning;
 
