@@ -140,8 +140,7 @@ public class SceneModel : Singleton<SceneModel>
         {
             if (bsvo.basic.bossSceneId == bossSceneId)
             {
-                SceneVo svo = GetData(bsvo.basic.sid);
-                return svo;
+                return GetData(bsvo.basic.sid);
             }
         }
         return null;

@@ -72,7 +72,7 @@ public class StrenTrans : MonoBehaviour
             }
             else
             {
-                timeTxt.text = "需要时间 " + TimerModel.TimeShow(3600);
+                timeTxt.text = "需要时间 " + TimerModel.TimeShow(StrenModel.TRANS_TIME);
             }
         }
         else if (vo.state == 1)
