@@ -15,7 +15,7 @@ public class RecastItem : MonoBehaviour
 
     void Start()
     {
-		this.stuff.SetData(new MaterialVo(202301, 1));
+		this.stuff.SetData(new MaterialVo(EnchantModel.RECAST_ID, 1));
 		this.UpdateView();
 	}
 
@@ -38,7 +38,7 @@ public class RecastItem : MonoBehaviour
 
     public void UpdateView()
     {
-        this.stuff.SetNum(1, Singleton<BagModel>.Instance.materialBag.GetMaterialCount(202301));
+        this.stuff.SetNum(1, Singleton<BagModel>.Instance.materialBag.GetMaterialCount(EnchantModel.RECAST_ID));
         if (vo == null)
         {
             ResItem();
@@ -70,7 +70,7 @@ public class RecastItem : MonoBehaviour
         }
         else
         {
-			if (Singleton<BagModel>.Instance.materialBag.GetMaterialCount(202301) == 0)
+			if (Singleton<BagModel>.Instance.materialBag.GetMaterialCount(EnchantModel.RECAST_ID) == 0)
 			{
 				MessageModel.Show("没有附魔重置药水");
 			}else{
