@@ -38,7 +38,7 @@ public class BadgeBoxView : MonoBehaviour
 
     private void MaterialChange()
     {
-        keynumTxt.text = "数量 " + Singleton<BagModel>.Instance.materialBag.GetMaterialCount(402001);
+        keynumTxt.text = "数量 " + Singleton<BagModel>.Instance.materialBag.GetMaterialCount(BadgeBoxModel.BOXKEY);
     }
 
     void OnDestroy()

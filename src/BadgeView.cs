@@ -52,7 +52,7 @@ public class BadgeView : MonoBehaviour
 
     void MaterialChange()
     {
-        mTxt.text = "徽章碎片 " + Singleton<BagModel>.Instance.materialBag.GetMaterialCount(401001);
+        mTxt.text = "徽章碎片 " + Singleton<BagModel>.Instance.materialBag.GetMaterialCount(BadgeModel.MID);
     }
 
     void UpdateView(List<BadgeVo> dataList)

@@ -130,10 +130,10 @@ public class MapItem : MonoBehaviour, ICellList
 
                 newTip.SetActive(vo.isNew);
                 //最大副本
-                if (vo.id == 500)
+                if (vo.id == CrysBossModel.SCENE_ID)
                 {
                     btntxt.text = "挑战";
-                    txt.text = string.Format("<color='#00ff00'>{0}（已经击杀{1}/{2}个BOSS）</color>", sceneName, Singleton<CrysBossModel>.Instance.crysLevel - 1, 6);
+                    txt.text = string.Format("<color='#00ff00'>{0}（已经击杀{1}/{2}个BOSS）</color>", sceneName, Singleton<CrysBossModel>.Instance.crysLevel - 1, CrysBossModel.MAX_LEVEL);
                 }
                 else
                 {
@@ -222,7 +222,7 @@ public class MapItem : MonoBehaviour, ICellList
     {
         if (vo != null && Event_OnClick != null)
         {
-            if (vo.id == 500)
+            if (vo.id == CrysBossModel.SCENE_ID)
             {
                 //半段最大副本
                 Singleton<CrysBossModel>.Instance.StartChallenge();
