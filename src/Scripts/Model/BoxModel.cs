@@ -60,11 +60,11 @@ public class BoxModel : Singleton<BoxModel> {
 	}
 
 	public MaterialVo OpenPrizeBox(){
-		if(Currency.gemstone < 5){
+		if(Currency.gemstone < BOX_PRICE){
 			MessageModel.Show("钻石不足");
 			return null;
 		}
-		Currency.DecGemstone(5);
+		Currency.DecGemstone(BOX_PRICE);
 		MaterialVo m = PrizeGoods();
 		BagModel.Instance.materialBag.AddMaterial(m.id,m.num);
 		PlayerModel.box_num ++;
