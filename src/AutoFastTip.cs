@@ -12,7 +12,7 @@ public class AutoFastTip : MonoBehaviour
 
     private void Start()
     {
-        msgText.text = "消耗" + 10 + "钻石";
+        msgText.text = "消耗" + AutoModel.FAST_PRICE + "钻石";
     }
 
     private void UpdateView()
@@ -34,7 +34,7 @@ public class AutoFastTip : MonoBehaviour
                 }
                 else if (advertVo.nextTime > nowTime)
                 {
-                    advText.text = "还需要等待" + TimerModel.TimeShow(advertVo.nextTime - nowTime).ToString();
+                    advText.text = "还需要等待" + TimerModel.TimeShow(advertVo.nextTime - nowTime);
                     btn1.interactable = false;
                 }
                 else

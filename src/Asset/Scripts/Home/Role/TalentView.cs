@@ -103,7 +103,7 @@ public class TalentView : MonoBehaviour
                 }
                 UpdateView();
             };
-            Alert.Instance.Show("重置天赋需要花费" + 500 + "声望。确定要重置吗？", "确定", "取消");
+            Alert.Instance.Show("重置天赋需要花费" + Talent.RESET_PAY + "声望。确定要重置吗？", "确定", "取消");
         }
     }
 }
