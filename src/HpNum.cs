@@ -79,7 +79,7 @@ public class HpNum : MonoBehaviour
             for (int i = 0; i < Len; i++)
             {
                 int row = numList[Len - i - 1];
-                CreatePic((row).ToString(), type, x + i * space, y);
+                CreatePic(row.ToString(), type, x + i * space, y);
             }
         }
     }
