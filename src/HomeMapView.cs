@@ -248,7 +248,7 @@ public class HomeMapView : MonoBehaviour
 	public void SetActive(bool value)
 	{
 		this.CloseAllView();
-		base.gameObject.SetActive(value);
+		gameObject.SetActive(value);
 	}
 
 	private void UpdateForge(BUILDING_TYPE type)
